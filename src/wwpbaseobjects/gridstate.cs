@@ -1,0 +1,120 @@
+using System;
+using GeneXus.Application;
+using GeneXus.Procedure;
+using GeneXus.Utils;
+namespace GeneXus.Programs.wwpbaseobjects
+{
+   /// <summary>
+   /// A grid's order and filters, as the list keeps them between requests and the exports read them.
+   /// </summary>
+   public class SdtWWPGridState : GxUserType
+   {
+      public SdtWWPGridState( IGxContext context ) : base( context )
+      {
+         gxTv_SdtWWPGridState_Filtervalues = new GXBaseCollection<SdtWWPGridState_FilterValue>( context, "FilterValue", "");
+      }
+
+      public short gxTpr_Orderedby
+      {
+         get {
+            return gxTv_SdtWWPGridState_Orderedby ;
+         }
+         set {
+            gxTv_SdtWWPGridState_Orderedby = value;
+         }
+      }
+
+      public bool gxTpr_Ordereddsc
+      {
+         get {
+            return gxTv_SdtWWPGridState_Ordereddsc ;
+         }
+         set {
+            gxTv_SdtWWPGridState_Ordereddsc = value;
+         }
+      }
+
+      public GXBaseCollection<SdtWWPGridState_FilterValue> gxTpr_Filtervalues
+      {
+         get {
+            return gxTv_SdtWWPGridState_Filtervalues ;
+         }
+      }
+
+      protected short gxTv_SdtWWPGridState_Orderedby ;
+      protected bool gxTv_SdtWWPGridState_Ordereddsc ;
+      protected GXBaseCollection<SdtWWPGridState_FilterValue> gxTv_SdtWWPGridState_Filtervalues ;
+   }
+
+   public class SdtWWPGridState_FilterValue : GxUserType
+   {
+      public SdtWWPGridState_FilterValue( IGxContext context ) : base( context )
+      {
+         gxTv_SdtWWPGridState_FilterValue_Name = "";
+         gxTv_SdtWWPGridState_FilterValue_Value = "";
+      }
+
+      public string gxTpr_Name
+      {
+         get {
+            return gxTv_SdtWWPGridState_FilterValue_Name ;
+         }
+         set {
+            gxTv_SdtWWPGridState_FilterValue_Name = value;
+         }
+      }
+
+      public string gxTpr_Value
+      {
+         get {
+            return gxTv_SdtWWPGridState_FilterValue_Value ;
+         }
+         set {
+            gxTv_SdtWWPGridState_FilterValue_Value = value;
+         }
+      }
+
+      protected string gxTv_SdtWWPGridState_FilterValue_Name ;
+      protected string gxTv_SdtWWPGridState_FilterValue_Value ;
+   }
+
+   /// <summary>
+   /// Gives the grid state that the user stored under the key; empty when there is none.
+   /// </summary>
+   public class loadgridstate : GXProcedure
+   {
+      public loadgridstate( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public string executeUdp( string aP0_GridStateKey )
+      {
+         this.AV8GridStateKey = aP0_GridStateKey;
+         this.AV9GridStateXML = "" ;
+         initialize();
+         executePrivate();
+         return AV9GridStateXML ;
+      }
+
+      void executePrivate( )
+      {
+         new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  AV8GridStateKey, out  AV9GridStateXML) ;
+         this.cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+      }
+
+      private string AV8GridStateKey ;
+      private string AV9GridStateXML ;
+   }
+
+}
