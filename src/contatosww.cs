@@ -6,15 +6,12 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Http;
-using GeneXus.Http.Client;
 using GeneXus.Http.Server;
 using GeneXus.Procedure;
 using System.Data.SqlTypes;
 using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 using GeneXus.WebControls;
-using GeneXus.Security;
-using GeneXus.Search;
 namespace GeneXus.Programs {
    public partial class contatosww : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {
@@ -414,6 +411,737 @@ namespace GeneXus.Programs {
          edtavDisplay_Enabled = 0;
          AssignProp("", false, edtavDisplay_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavDisplay_Enabled), 5, 0), !bGXsfl_43_Refreshing);
       }
+
+      public contatosww( )
+      {
+         context = new GxContext(  );
+         DataStoreUtil.LoadDataStores( context);
+         dsDefault = context.GetDataStore("Default");
+         IsMain = true;
+         context.SetDefaultTheme("WorkWithPlusTheme");
+      }
+
+      public contatosww( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      /// <summary>
+      /// A GET starts the page; a post runs its event. Either way the grid refreshes and the page renders.
+      /// </summary>
+      public override void webExecute( )
+      {
+         if ( ! isAjaxCallMode( ) )
+         {
+            before_start_formulas( ) ;
+            /* Execute Start event */
+            E180M2 ();
+         }
+         else
+         {
+            dispatchEvents( ) ;
+         }
+         Refresh( ) ;
+         WB0M0( ) ;
+      }
+
+      public void Refresh( )
+      {
+         RF0M2( ) ;
+      }
+
+      protected void gxgrGrid_refresh( int subGrid_Rows ,
+                                       string AV16FilterFullText ,
+                                       string AV94contatosCodusu ,
+                                       short AV39ManageFiltersExecutionStep ,
+                                       GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector AV31ColumnsSelector ,
+                                       string AV46TFContatosCod ,
+                                       string AV47TFContatosCod_Sel ,
+                                       string AV50TFContatosLoja ,
+                                       string AV51TFContatosLoja_Sel ,
+                                       string AV54TFContatosNome ,
+                                       string AV55TFContatosNome_Sel ,
+                                       string AV58TFContatosTelefone1 ,
+                                       string AV59TFContatosTelefone1_Sel ,
+                                       string AV62TFContatosTelefone2 ,
+                                       string AV63TFContatosTelefone2_Sel ,
+                                       string AV66TFContatosEmail ,
+                                       string AV67TFContatosEmail_Sel ,
+                                       string AV70TFContatosCEP ,
+                                       string AV71TFContatosCEP_Sel ,
+                                       string AV74TFContatosCidade ,
+                                       string AV75TFContatosCidade_Sel ,
+                                       string AV78TFContatosUf ,
+                                       string AV79TFContatosUf_Sel ,
+                                       string AV82TFContatosTipo ,
+                                       string AV83TFContatosTipo_Sel ,
+                                       string AV98Pgmname ,
+                                       short AV13OrderedBy ,
+                                       bool AV14OrderedDsc ,
+                                       DateTime Gx_date )
+      {
+         RF0M2( ) ;
+      }
+
+      /// <summary>
+      /// The values protected by a hash are the server's own: they go to the page as they are.
+      /// </summary>
+      protected void send_integrity_footer_hashes( )
+      {
+         GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV98Pgmname));
+         GxWebStd.gx_hidden_field( context, "vTODAY", DateTimeUtil.FormatDateParm( Gx_date));
+      }
+
+
+      protected void E180M2( )
+      {
+         /* Start Routine */
+         returnInSub = false;
+         GXt_SdtsdtSessao1 = AV93sdtSessao;
+         new GeneXus.Programs.getsessaoweb(context ).execute( out  GXt_SdtsdtSessao1) ;
+         AV93sdtSessao = GXt_SdtsdtSessao1;
+         AV94contatosCodusu = AV93sdtSessao.gxTpr_Usuariocod;
+         new GeneXus.Programs.wwpbaseobjects.loadwwpcontext(context ).execute( out  AV6WWPContext) ;
+         Form.Caption = "Contatos";
+         subGrid_Rows = 10;
+         /* Execute user subroutine: 'LOADGRIDSTATE' */
+         S112 ();
+         if ( returnInSub )
+         {
+            returnInSub = true;
+            if (true) return;
+         }
+         /* Execute user subroutine: 'INITIALIZECOLUMNSSELECTOR' */
+         S122 ();
+         if ( returnInSub )
+         {
+            returnInSub = true;
+            if (true) return;
+         }
+      }
+
+      /// <summary>
+      /// The grid state comes from the session when present, otherwise from the user's stored value.
+      /// </summary>
+      protected void S112( )
+      {
+         /* 'LOADGRIDSTATE' Routine */
+         if ( StringUtil.StrCmp(AV38Session.Get(AV98Pgmname+"GridState"), "") == 0 )
+         {
+            AV11GridState.FromXml(new GeneXus.Programs.wwpbaseobjects.loadgridstate(context).executeUdp(  AV98Pgmname+"GridState"), null, "WWPGridState", "FenralixAppU8");
+         }
+         else
+         {
+            AV11GridState.FromXml(AV38Session.Get(AV98Pgmname+"GridState"), null, "WWPGridState", "FenralixAppU8");
+         }
+         AV13OrderedBy = AV11GridState.gxTpr_Orderedby;
+         AV14OrderedDsc = AV11GridState.gxTpr_Ordereddsc;
+         /* Start For Each Line */
+         AV121GXV1 = 1;
+         while ( AV121GXV1 <= AV11GridState.gxTpr_Filtervalues.Count )
+         {
+            AV12GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV11GridState.gxTpr_Filtervalues.Item(AV121GXV1));
+            if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
+            {
+               AV16FilterFullText = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSCOD") == 0 )
+            {
+               AV46TFContatosCod = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSCOD_SEL") == 0 )
+            {
+               AV47TFContatosCod_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSLOJA") == 0 )
+            {
+               AV50TFContatosLoja = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSLOJA_SEL") == 0 )
+            {
+               AV51TFContatosLoja_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSNOME") == 0 )
+            {
+               AV54TFContatosNome = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSNOME_SEL") == 0 )
+            {
+               AV55TFContatosNome_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSTELEFONE1") == 0 )
+            {
+               AV58TFContatosTelefone1 = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSTELEFONE1_SEL") == 0 )
+            {
+               AV59TFContatosTelefone1_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSTELEFONE2") == 0 )
+            {
+               AV62TFContatosTelefone2 = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSTELEFONE2_SEL") == 0 )
+            {
+               AV63TFContatosTelefone2_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSEMAIL") == 0 )
+            {
+               AV66TFContatosEmail = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSEMAIL_SEL") == 0 )
+            {
+               AV67TFContatosEmail_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSCEP") == 0 )
+            {
+               AV70TFContatosCEP = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSCEP_SEL") == 0 )
+            {
+               AV71TFContatosCEP_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSCIDADE") == 0 )
+            {
+               AV74TFContatosCidade = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSCIDADE_SEL") == 0 )
+            {
+               AV75TFContatosCidade_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSUF") == 0 )
+            {
+               AV78TFContatosUf = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSUF_SEL") == 0 )
+            {
+               AV79TFContatosUf_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSTIPO") == 0 )
+            {
+               AV82TFContatosTipo = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            else if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "TFCONTATOSTIPO_SEL") == 0 )
+            {
+               AV83TFContatosTipo_Sel = AV12GridStateFilterValue.gxTpr_Value;
+            }
+            AV121GXV1 = (int)(AV121GXV1+1);
+         }
+         /* End For Each Line */
+      }
+
+      /// <summary>
+      /// A selector kept in the session wins; otherwise the ten columns, with the user's stored
+      /// visibility merged in.
+      /// </summary>
+      protected void S122( )
+      {
+         /* 'INITIALIZECOLUMNSSELECTOR' Routine */
+         if ( StringUtil.StrCmp(AV38Session.Get("ContatosWWColumnsSelector"), "") != 0 )
+         {
+            AV19ColumnsSelectorXML = AV38Session.Get("ContatosWWColumnsSelector");
+            AV31ColumnsSelector.FromXml(AV19ColumnsSelectorXML, null, "WWPColumnsSelector", "FenralixAppU8");
+         }
+         else
+         {
+            AV31ColumnsSelector = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Cod",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Loja",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Nome",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Telefone",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Celular",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "E-mail",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "CEP",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Cidade",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Uf",  true) ;
+            new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Tipo",  true) ;
+            GXt_char3 = AV26UserCustomValue;
+            new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  GXt_char3) ;
+            AV26UserCustomValue = GXt_char3;
+            if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV26UserCustomValue)) ) )
+            {
+               AV32ColumnsSelectorAux.FromXml(AV26UserCustomValue, null, "WWPColumnsSelector", "FenralixAppU8");
+               new GeneXus.Programs.wwpbaseobjects.wwp_columnselector_updatecolumns(context ).execute( ref  AV32ColumnsSelectorAux, ref  AV31ColumnsSelector) ;
+            }
+         }
+      }
+
+      /// <summary>
+      /// Column visibility follows the columns selector; the paging figures and the grid state, which the
+      /// exports read from the session, follow the present filters.
+      /// </summary>
+      protected void E190M2( )
+      {
+         /* Refresh Routine */
+         returnInSub = false;
+         edtContatosCod_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosLoja_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosNome_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosTelefone1_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosTelefone2_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosEmail_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosCEP_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosCidade_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosUf_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosTipo_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible ? 1 : 0);
+         AV87GridCurrentPage = subGrid_fnc_Currentpage( );
+         AV88GridPageCount = subGrid_fnc_Pagecount( );
+         /* Execute user subroutine: 'SAVEGRIDSTATE' */
+         S132 ();
+         if ( returnInSub )
+         {
+            returnInSub = true;
+            if (true) return;
+         }
+      }
+
+      protected void S132( )
+      {
+         /* 'SAVEGRIDSTATE' Routine */
+         AV11GridState.gxTpr_Orderedby = AV13OrderedBy;
+         AV11GridState.gxTpr_Ordereddsc = AV14OrderedDsc;
+         AV11GridState.gxTpr_Filtervalues.Clear();
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "FILTERFULLTEXT",  AV16FilterFullText) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSCOD",  AV46TFContatosCod) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSCOD_SEL",  AV47TFContatosCod_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSLOJA",  AV50TFContatosLoja) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSLOJA_SEL",  AV51TFContatosLoja_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSNOME",  AV54TFContatosNome) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSNOME_SEL",  AV55TFContatosNome_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSTELEFONE1",  AV58TFContatosTelefone1) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSTELEFONE1_SEL",  AV59TFContatosTelefone1_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSTELEFONE2",  AV62TFContatosTelefone2) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSTELEFONE2_SEL",  AV63TFContatosTelefone2_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSEMAIL",  AV66TFContatosEmail) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSEMAIL_SEL",  AV67TFContatosEmail_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSCEP",  AV70TFContatosCEP) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSCEP_SEL",  AV71TFContatosCEP_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSCIDADE",  AV74TFContatosCidade) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSCIDADE_SEL",  AV75TFContatosCidade_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSUF",  AV78TFContatosUf) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSUF_SEL",  AV79TFContatosUf_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSTIPO",  AV82TFContatosTipo) ;
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV11GridState,  "TFCONTATOSTIPO_SEL",  AV83TFContatosTipo_Sel) ;
+         new GeneXus.Programs.wwpbaseobjects.savegridstate(context ).execute(  AV98Pgmname+"GridState",  AV11GridState.ToXml(false, true, "WWPGridState", "FenralixAppU8")) ;
+      }
+
+      protected int subGrid_fnc_Pagecount( )
+      {
+         GRID_nRecordCount = subGrid_fnc_Recordcount( );
+         if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+         {
+            return (int)(NumberUtil.Int( (long)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))) ;
+         }
+         return (int)(NumberUtil.Int( (long)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
+      }
+
+      /// <summary>
+      /// Runs the Refresh event, then loads the present page: one record more than the page holds is
+      /// asked for, so GRID_nEOF tells whether a next page exists.
+      /// </summary>
+      protected void RF0M2( )
+      {
+         /* Execute user event: Refresh */
+         E190M2 ();
+         GRID_nCurrentRecord = 0;
+         pr_default.dynParam(0, new Object[]{ new Object[]{
+                                              AV99Contatoswwds_1_filterfulltext ,
+                                              AV101Contatoswwds_3_tfcontatoscod_sel ,
+                                              AV100Contatoswwds_2_tfcontatoscod ,
+                                              AV103Contatoswwds_5_tfcontatosloja_sel ,
+                                              AV102Contatoswwds_4_tfcontatosloja ,
+                                              AV105Contatoswwds_7_tfcontatosnome_sel ,
+                                              AV104Contatoswwds_6_tfcontatosnome ,
+                                              AV107Contatoswwds_9_tfcontatostelefone1_sel ,
+                                              AV106Contatoswwds_8_tfcontatostelefone1 ,
+                                              AV109Contatoswwds_11_tfcontatostelefone2_sel ,
+                                              AV108Contatoswwds_10_tfcontatostelefone2 ,
+                                              AV111Contatoswwds_13_tfcontatosemail_sel ,
+                                              AV110Contatoswwds_12_tfcontatosemail ,
+                                              AV113Contatoswwds_15_tfcontatoscep_sel ,
+                                              AV112Contatoswwds_14_tfcontatoscep ,
+                                              AV115Contatoswwds_17_tfcontatoscidade_sel ,
+                                              AV114Contatoswwds_16_tfcontatoscidade ,
+                                              AV117Contatoswwds_19_tfcontatosuf_sel ,
+                                              AV116Contatoswwds_18_tfcontatosuf ,
+                                              AV119Contatoswwds_21_tfcontatostipo_sel ,
+                                              AV118Contatoswwds_20_tfcontatostipo ,
+                                              A4ContatosCod ,
+                                              A63ContatosLoja ,
+                                              A59ContatosNome ,
+                                              A64ContatosTelefone1 ,
+                                              A82ContatosTelefone2 ,
+                                              A81ContatosEmail ,
+                                              A69ContatosCEP ,
+                                              A70ContatosCidade ,
+                                              A71ContatosUf ,
+                                              A75ContatosTipo ,
+                                              AV13OrderedBy ,
+                                              AV14OrderedDsc ,
+                                              A32ContatosCodUsu ,
+                                              AV94contatosCodusu } ,
+                                              new int[]{
+                                              7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 7, 2, 10, 7, 7
+                                              }
+         });
+         GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
+         GXPagingTo2 = ((subGrid_fnc_Recordsperpage( )>0) ? subGrid_fnc_Recordsperpage( )+1 : 0);
+         /* Using cursor H000M2 */
+         pr_default.execute(0, new Object[] {AV94contatosCodusu, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV99Contatoswwds_1_filterfulltext, lV100Contatoswwds_2_tfcontatoscod, AV101Contatoswwds_3_tfcontatoscod_sel, lV102Contatoswwds_4_tfcontatosloja, AV103Contatoswwds_5_tfcontatosloja_sel, lV104Contatoswwds_6_tfcontatosnome, AV105Contatoswwds_7_tfcontatosnome_sel, lV106Contatoswwds_8_tfcontatostelefone1, AV107Contatoswwds_9_tfcontatostelefone1_sel, lV108Contatoswwds_10_tfcontatostelefone2, AV109Contatoswwds_11_tfcontatostelefone2_sel, lV110Contatoswwds_12_tfcontatosemail, AV111Contatoswwds_13_tfcontatosemail_sel, lV112Contatoswwds_14_tfcontatoscep, AV113Contatoswwds_15_tfcontatoscep_sel, lV114Contatoswwds_16_tfcontatoscidade, AV115Contatoswwds_17_tfcontatoscidade_sel, lV116Contatoswwds_18_tfcontatosuf, AV117Contatoswwds_19_tfcontatosuf_sel, lV118Contatoswwds_20_tfcontatostipo, AV119Contatoswwds_21_tfcontatostipo_sel, GXPagingFrom2, GXPagingTo2, GXPagingTo2});
+         while ( ( (pr_default.getStatus(0) != 101) ) && ( ( subGrid_Rows == 0 ) || ( GRID_nCurrentRecord < subGrid_fnc_Recordsperpage( ) ) ) )
+         {
+            A32ContatosCodUsu = H000M2_A32ContatosCodUsu[0];
+            A75ContatosTipo = H000M2_A75ContatosTipo[0];
+            A71ContatosUf = H000M2_A71ContatosUf[0];
+            A70ContatosCidade = H000M2_A70ContatosCidade[0];
+            A69ContatosCEP = H000M2_A69ContatosCEP[0];
+            A81ContatosEmail = H000M2_A81ContatosEmail[0];
+            A82ContatosTelefone2 = H000M2_A82ContatosTelefone2[0];
+            A64ContatosTelefone1 = H000M2_A64ContatosTelefone1[0];
+            A59ContatosNome = H000M2_A59ContatosNome[0];
+            A63ContatosLoja = H000M2_A63ContatosLoja[0];
+            A4ContatosCod = H000M2_A4ContatosCod[0];
+            /* Execute user event: Grid.Load */
+            E200M2 ();
+            sendrow_432( ) ;
+            GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+            pr_default.readNext(0);
+         }
+         GRID_nEOF = (short)(((pr_default.getStatus(0) == 101) ? 1 : 0));
+         pr_default.close(0);
+      }
+
+      protected void sendrow_432( )
+      {
+         GridRow = GXWebRow.GetNew(context,GridContainer);
+         GridRow.AddColumnProperties("edit", new Object[] {edtavDisplay_Internalname, AV89Display, edtavDisplay_Link});
+         GridRow.AddColumnProperties("bitmap", new Object[] {"vABORDAGEM", AV120Abordagem_GXI, edtavAbordagem_Link, edtavAbordagem_Tooltiptext});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSCOD", StringUtil.RTrim( A4ContatosCod), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSLOJA", StringUtil.RTrim( A63ContatosLoja), edtContatosLoja_Link});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSNOME", StringUtil.RTrim( A59ContatosNome), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSTELEFONE1", StringUtil.RTrim( A64ContatosTelefone1), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSTELEFONE2", StringUtil.RTrim( A82ContatosTelefone2), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSEMAIL", StringUtil.RTrim( A81ContatosEmail), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSCEP", StringUtil.RTrim( A69ContatosCEP), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSCIDADE", StringUtil.RTrim( A70ContatosCidade), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSUF", StringUtil.RTrim( A71ContatosUf), ""});
+         GridRow.AddColumnProperties("edit", new Object[] {"CONTATOSTIPO", StringUtil.RTrim( A75ContatosTipo), ""});
+         GridContainer.AddRow(GridRow);
+      }
+
+      private void E200M2( )
+      {
+         /* Grid_Load Routine */
+         returnInSub = false;
+         AV89Display = "Mostrar";
+         edtavDisplay_Link = formatLink("contatos.aspx", new object[] {"DSP", A4ContatosCod});
+         AV91Abordagem = "Resources/abordagem.png";
+         AV120Abordagem_GXI = "Resources/abordagem.png";
+         edtavAbordagem_Tooltiptext = "Nova abordagem";
+         edtavAbordagem_Link = formatLink("abordagem.aspx", new object[] {A4ContatosCod, Gx_date});
+         edtContatosLoja_Link = formatLink("loja.aspx", new object[] {"DSP", A63ContatosLoja});
+      }
+
+      protected void E120M2( )
+      {
+         /* Gridpaginationbar_Changepage Routine */
+         if ( StringUtil.StrCmp(Gridpaginationbar_Selectedpage, "First") == 0 )
+         {
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Gridpaginationbar_Selectedpage, "Previous") == 0 )
+         {
+            subgrid_previouspage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Gridpaginationbar_Selectedpage, "Next") == 0 )
+         {
+            subgrid_nextpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Gridpaginationbar_Selectedpage, "Last") == 0 )
+         {
+            subgrid_lastpage( ) ;
+         }
+         else
+         {
+            AV15PageToGo = (int)(NumberUtil.Val( Gridpaginationbar_Selectedpage, "."));
+            subgrid_gotopage( AV15PageToGo) ;
+         }
+      }
+
+      protected void E130M2( )
+      {
+         /* Gridpaginationbar_Changerowsperpage Routine */
+         subGrid_Rows = Gridpaginationbar_Rowsperpageselectedvalue;
+         subgrid_firstpage( ) ;
+      }
+
+      public void Valid_Contatostipo( )
+      {
+      }
+
+      /// <summary>
+      /// Renders the page: title, buttons, search, the controls, the grid and the paging figures.
+      /// </summary>
+      protected void WB0M0( )
+      {
+         RenderHtmlOpenForm( "contatosww.aspx") ;
+         GxWebStd.gx_label_ctrl( context, "TEXTBLOCKTITLE", Form.Caption) ;
+         GxWebStd.gx_button_ctrl( context, "BTNEXPORT", "'DOEXPORT'", "Exportar") ;
+         GxWebStd.gx_button_ctrl( context, "BTNEXPORTREPORT", "'DOEXPORTREPORT'", "Relatório") ;
+         GxWebStd.gx_single_line_edit( context, "vFILTERFULLTEXT", AV16FilterFullText) ;
+         GxWebStd.gx_button_ctrl( context, "BTNREFRESH", "REFRESH", "Pesquisar") ;
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Abordagem");
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Cod");
+         GridColumn.AddObjectProperty("Visible", edtContatosCod_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Loja");
+         GridColumn.AddObjectProperty("Visible", edtContatosLoja_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Nome");
+         GridColumn.AddObjectProperty("Visible", edtContatosNome_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Telefone");
+         GridColumn.AddObjectProperty("Visible", edtContatosTelefone1_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Celular");
+         GridColumn.AddObjectProperty("Visible", edtContatosTelefone2_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "E-mail");
+         GridColumn.AddObjectProperty("Visible", edtContatosEmail_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "CEP");
+         GridColumn.AddObjectProperty("Visible", edtContatosCEP_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Cidade");
+         GridColumn.AddObjectProperty("Visible", edtContatosCidade_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Uf");
+         GridColumn.AddObjectProperty("Visible", edtContatosUf_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
+         GridColumn.AddObjectProperty("Title", "Tipo");
+         GridColumn.AddObjectProperty("Visible", edtContatosTipo_Visible);
+         GridContainer.AddColumnProperties(GridColumn);
+         GridContainer.Render(context, "GRID") ;
+         GxWebStd.gx_label_ctrl( context, "vGRIDCURRENTPAGE", "Página "+StringUtil.LTrimStr( (decimal)(AV87GridCurrentPage), 10, 0)+" de "+StringUtil.LTrimStr( (decimal)(AV88GridPageCount), 10, 0)) ;
+         Gridpaginationbar_Rowsperpageselectedvalue = subGrid_Rows;
+         ucGridpaginationbar.SetProperty("CurrentPage", AV87GridCurrentPage);
+         ucGridpaginationbar.SetProperty("PageCount", AV88GridPageCount);
+         ucGridpaginationbar.Render(context, "dvelop.dvpaginationbar", "GRIDPAGINATIONBAR", "GRIDPAGINATIONBARContainer");
+         send_integrity_footer_hashes( ) ;
+         RenderHtmlCloseForm( ) ;
+      }
+
+      private short GRID_nEOF ;
+      private short AV13OrderedBy ;
+      private short AV39ManageFiltersExecutionStep ;
+      private int subGrid_Rows ;
+      private int edtavDisplay_Enabled ;
+      private int edtContatosCod_Visible ;
+      private int edtContatosLoja_Visible ;
+      private int edtContatosNome_Visible ;
+      private int edtContatosTelefone1_Visible ;
+      private int edtContatosTelefone2_Visible ;
+      private int edtContatosEmail_Visible ;
+      private int edtContatosCEP_Visible ;
+      private int edtContatosCidade_Visible ;
+      private int edtContatosUf_Visible ;
+      private int edtContatosTipo_Visible ;
+      private int Gridpaginationbar_Rowsperpageselectedvalue ;
+      private int AV15PageToGo ;
+      private int AV121GXV1 ;
+      private int GXPagingFrom2 ;
+      private int GXPagingTo2 ;
+      private long GRID_nFirstRecordOnPage ;
+      private long GRID_nRecordCount ;
+      private long GRID_nCurrentRecord ;
+      private long AV87GridCurrentPage ;
+      private long AV88GridPageCount ;
+      private string Gridpaginationbar_Selectedpage ;
+      private string Ddo_grid_Activeeventkey ;
+      private string Ddo_grid_Selectedvalue_get ;
+      private string Ddo_grid_Filteredtext_get ;
+      private string Ddo_grid_Selectedcolumn ;
+      private string Ddo_gridcolumnsselector_Columnsselectorvalues ;
+      private string Ddo_managefilters_Activeeventkey ;
+      private string gxfirstwebparm ;
+      private string gxfirstwebparm_bkp ;
+      private string AV16FilterFullText ;
+      private string AV94contatosCodusu ;
+      private string AV46TFContatosCod ;
+      private string AV47TFContatosCod_Sel ;
+      private string AV50TFContatosLoja ;
+      private string AV51TFContatosLoja_Sel ;
+      private string AV54TFContatosNome ;
+      private string AV55TFContatosNome_Sel ;
+      private string AV58TFContatosTelefone1 ;
+      private string AV59TFContatosTelefone1_Sel ;
+      private string AV62TFContatosTelefone2 ;
+      private string AV63TFContatosTelefone2_Sel ;
+      private string AV66TFContatosEmail ;
+      private string AV67TFContatosEmail_Sel ;
+      private string AV70TFContatosCEP ;
+      private string AV71TFContatosCEP_Sel ;
+      private string AV74TFContatosCidade ;
+      private string AV75TFContatosCidade_Sel ;
+      private string AV78TFContatosUf ;
+      private string AV79TFContatosUf_Sel ;
+      private string AV82TFContatosTipo ;
+      private string AV83TFContatosTipo_Sel ;
+      private string AV98Pgmname ;
+      private string sDynURL ;
+      private string FormProcess ;
+      private string bodyStyle ;
+      private string GXKey ;
+      private string Ddo_grid_Caption ;
+      private string Ddo_grid_Filteredtext_set ;
+      private string Ddo_grid_Selectedvalue_set ;
+      private string Ddo_grid_Sortedstatus ;
+      private string GX_FocusControl ;
+      private string sPrefix ;
+      private string lblTextblocktitle_Jsonclick ;
+      private string TempTags ;
+      private string ClassString ;
+      private string StyleString ;
+      private string bttBtnexport_Jsonclick ;
+      private string bttBtnexportreport_Jsonclick ;
+      private string bttBtneditcolumns_Jsonclick ;
+      private string sStyleString ;
+      private string subGrid_Linesclass ;
+      private string AV89Display ;
+      private string AV91Abordagem ;
+      private string A4ContatosCod ;
+      private string A63ContatosLoja ;
+      private string A59ContatosNome ;
+      private string A64ContatosTelefone1 ;
+      private string A82ContatosTelefone2 ;
+      private string A81ContatosEmail ;
+      private string A69ContatosCEP ;
+      private string A70ContatosCidade ;
+      private string A71ContatosUf ;
+      private string A75ContatosTipo ;
+      private string sEvt ;
+      private string EvtGridId ;
+      private string EvtRowId ;
+      private string sEvtType ;
+      private string AV120Abordagem_GXI ;
+      private string scmdbuf ;
+      private string lV99Contatoswwds_1_filterfulltext ;
+      private string lV100Contatoswwds_2_tfcontatoscod ;
+      private string lV102Contatoswwds_4_tfcontatosloja ;
+      private string lV104Contatoswwds_6_tfcontatosnome ;
+      private string lV106Contatoswwds_8_tfcontatostelefone1 ;
+      private string lV108Contatoswwds_10_tfcontatostelefone2 ;
+      private string lV110Contatoswwds_12_tfcontatosemail ;
+      private string lV112Contatoswwds_14_tfcontatoscep ;
+      private string lV114Contatoswwds_16_tfcontatoscidade ;
+      private string lV116Contatoswwds_18_tfcontatosuf ;
+      private string lV118Contatoswwds_20_tfcontatostipo ;
+      private string AV99Contatoswwds_1_filterfulltext ;
+      private string AV101Contatoswwds_3_tfcontatoscod_sel ;
+      private string AV100Contatoswwds_2_tfcontatoscod ;
+      private string AV103Contatoswwds_5_tfcontatosloja_sel ;
+      private string AV102Contatoswwds_4_tfcontatosloja ;
+      private string AV105Contatoswwds_7_tfcontatosnome_sel ;
+      private string AV104Contatoswwds_6_tfcontatosnome ;
+      private string AV107Contatoswwds_9_tfcontatostelefone1_sel ;
+      private string AV106Contatoswwds_8_tfcontatostelefone1 ;
+      private string AV109Contatoswwds_11_tfcontatostelefone2_sel ;
+      private string AV108Contatoswwds_10_tfcontatostelefone2 ;
+      private string AV111Contatoswwds_13_tfcontatosemail_sel ;
+      private string AV110Contatoswwds_12_tfcontatosemail ;
+      private string AV113Contatoswwds_15_tfcontatoscep_sel ;
+      private string AV112Contatoswwds_14_tfcontatoscep ;
+      private string AV115Contatoswwds_17_tfcontatoscidade_sel ;
+      private string AV114Contatoswwds_16_tfcontatoscidade ;
+      private string AV117Contatoswwds_19_tfcontatosuf_sel ;
+      private string AV116Contatoswwds_18_tfcontatosuf ;
+      private string AV119Contatoswwds_21_tfcontatostipo_sel ;
+      private string AV118Contatoswwds_20_tfcontatostipo ;
+      private string A32ContatosCodUsu ;
+      private string AV19ColumnsSelectorXML ;
+      private string AV40ManageFiltersXml ;
+      private string AV17ExcelFilename ;
+      private string AV18ErrorMessage ;
+      private string AV26UserCustomValue ;
+      private string GXt_char13 ;
+      private string GXt_char12 ;
+      private string GXt_char11 ;
+      private string GXt_char10 ;
+      private string GXt_char9 ;
+      private string GXt_char8 ;
+      private string GXt_char7 ;
+      private string GXt_char6 ;
+      private string GXt_char5 ;
+      private string GXt_char3 ;
+      private string Ddo_managefilters_Caption ;
+      private string ROClassString ;
+      private string sImgUrl ;
+      private string edtavDisplay_Internalname ;
+      private string edtavDisplay_Link ;
+      private string edtavAbordagem_Tooltiptext ;
+      private string edtavAbordagem_Link ;
+      private string edtContatosLoja_Link ;
+      private string Innewwindow1_Target ;
+      private string Innewwindow1_Height ;
+      private string Innewwindow1_Width ;
+      private bool returnInSub ;
+      private bool AV14OrderedDsc ;
+      private bool bGXsfl_43_Refreshing ;
+      private DateTime Gx_date ;
+      private IGxSession AV38Session ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
+      private string[] H000M2_A32ContatosCodUsu ;
+      private string[] H000M2_A75ContatosTipo ;
+      private string[] H000M2_A71ContatosUf ;
+      private string[] H000M2_A70ContatosCidade ;
+      private string[] H000M2_A69ContatosCEP ;
+      private string[] H000M2_A81ContatosEmail ;
+      private string[] H000M2_A82ContatosTelefone2 ;
+      private string[] H000M2_A64ContatosTelefone1 ;
+      private string[] H000M2_A59ContatosNome ;
+      private string[] H000M2_A63ContatosLoja ;
+      private string[] H000M2_A4ContatosCod ;
+      private long[] H000M3_AGRID_nRecordCount ;
+      private GXWebGrid GridContainer ;
+      private GXWebColumn GridColumn ;
+      private GXWebRow GridRow ;
+      private GXUserControl ucDvpanel_tableheader ;
+      private GXUserControl ucGridpaginationbar ;
+      private GXUserControl ucDdo_grid ;
+      private GXUserControl ucInnewwindow1 ;
+      private GXUserControl ucDdo_gridcolumnsselector ;
+      private GXUserControl ucDdo_managefilters ;
+      private msglist BackMsgLst ;
+      private msglist LclMsgLst ;
+      private GxHttpRequest AV8HTTPRequest ;
+      private SdtsdtSessao AV93sdtSessao ;
+      private SdtsdtSessao GXt_SdtsdtSessao1 ;
+      private GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsData_Item> AV43ManageFiltersData ;
+      private GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsData_Item> GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 ;
+      private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons AV85DDO_TitleSettingsIcons ;
+      private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons2 ;
+      private GeneXus.Programs.wwpbaseobjects.SdtWWPContext AV6WWPContext ;
+      private GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext AV9TrnContext ;
+      private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState AV11GridState ;
+      private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue AV12GridStateFilterValue ;
+      private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector AV31ColumnsSelector ;
+      private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector AV32ColumnsSelectorAux ;
 
    }
 

@@ -25,6 +25,7 @@ namespace GeneXus.Application
       Dictionary<string, IGxDataStore> dataStores = new Dictionary<string, IGxDataStore>( );
       IGxSession session;
       string theme;
+      internal GXDataArea Page;
 
       public short Gx_err { get; set; }
 

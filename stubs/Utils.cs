@@ -86,6 +86,16 @@ namespace GeneXus.Utils
       {
          return value;
       }
+
+      /// <summary>
+      /// The number at the start of the text; 0 when there is none.
+      /// </summary>
+      public static decimal Val( string text, string decimalPoint )
+      {
+         decimal value;
+         string number = System.Text.RegularExpressions.Regex.Match( (text ?? "").Trim( ).Replace( decimalPoint, "." ), @"^[-+]?\d*\.?\d*" ).Value;
+         return decimal.TryParse( number, NumberStyles.Number, CultureInfo.InvariantCulture, out value ) ? value : 0;
+      }
    }
 
    public static class GXUtil

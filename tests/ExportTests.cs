@@ -147,7 +147,7 @@ namespace Contatos.Tests
             {
             }
          }
-         Assert.True( false, "no file was written" );
+         Assert.Fail( "no file was written" );
       }
    }
 }

@@ -1,5 +1,7 @@
 using System;
 using GeneXus.Application;
+using GeneXus.Data;
+using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs.wwpbaseobjects
@@ -115,6 +117,88 @@ namespace GeneXus.Programs.wwpbaseobjects
 
       private string AV8GridStateKey ;
       private string AV9GridStateXML ;
+   }
+
+   /// <summary>
+   /// Adds a filter to the grid state when it has a value.
+   /// </summary>
+   public class wwp_gridstateaddfiltervalue : GXProcedure
+   {
+      public wwp_gridstateaddfiltervalue( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+      }
+
+      public void execute( ref SdtWWPGridState aP0_GridState ,
+                           string aP1_FilterName ,
+                           string aP2_FilterValue )
+      {
+         if ( ! String.IsNullOrEmpty(StringUtil.RTrim( aP2_FilterValue)) )
+         {
+            AV10GridStateFilterValue = new SdtWWPGridState_FilterValue(context);
+            AV10GridStateFilterValue.gxTpr_Name = aP1_FilterName;
+            AV10GridStateFilterValue.gxTpr_Value = aP2_FilterValue;
+            aP0_GridState.gxTpr_Filtervalues.Add(AV10GridStateFilterValue);
+         }
+         this.cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+      }
+
+      private SdtWWPGridState_FilterValue AV10GridStateFilterValue ;
+   }
+
+   /// <summary>
+   /// Keeps the grid state in the session and as the signed-in user's stored value, under the key.
+   /// </summary>
+   public class savegridstate : GXProcedure
+   {
+      public savegridstate( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      public void execute( string aP0_GridStateKey ,
+                           string aP1_GridStateXML )
+      {
+         context.GetSession().Set(aP0_GridStateKey, aP1_GridStateXML);
+         new GeneXus.Programs.getsessaoweb(context ).execute( out  AV10sdtSessao) ;
+         pr_default = new DataStoreProvider(context, new GeneXus.Programs.wwpbaseobjects.usercustomizations__default(),
+            new Object[][] {
+                new Object[] {
+               }
+               , new Object[] {
+               }
+            }
+         );
+         /* Using cursor P00003 */
+         pr_default.execute(1, new Object[] {AV10sdtSessao.gxTpr_Usuariocod, aP0_GridStateKey, aP1_GridStateXML});
+         pr_default.close(1);
+         this.cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+      }
+
+      private SdtsdtSessao AV10sdtSessao ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
    }
 
 }

@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Contatos.Tests
+{
+   public class PageTests
+   {
+      public PageTests( )
+      {
+         Db.Reset( );
+         for ( int i = 10 ; i < 22 ; i++ )
+            Db.Contact( "U1", "0" + i, "L" + i % 3, "Nome " + i, "PF", "Rio", "RJ" );
+      }
+
+      readonly Browser browser = new Browser( );
+
+      Page Open( )
+      {
+         return browser.Open( );
+      }
+
+      Page Post( Page page, string gxevent, params string[] fieldValues )
+      {
+         return browser.Post( page, gxevent, fieldValues );
+      }
+
+      void SignIn( string user )
+      {
+         Assert.Equal( System.Net.HttpStatusCode.Found, browser.Get( "login.aspx?usuario=" + user ).StatusCode );
+      }
+
+      static IEnumerable<string> Codes( Page page )
+      {
+         return page.Rows( ).Select( r => r[2] );
+      }
+
+      [Fact]
+      public void ListsOnlyTheSignedInUsersContactsAPageAtATimeWithTheirLinks( )
+      {
+         SignIn( "U1" );
+         var page = Open( );
+         Assert.Contains( "Página 1 de 2", page.Text );
+         Assert.Equal( new[] { "001", "002", "003", "004", "010", "011", "012", "013", "014", "015" }, Codes( page ) );
+         Assert.Contains( "<a href=\"contatos.aspx?DSP,001\">", page.Text );
+         Assert.Contains( "<a href=\"abordagem.aspx?001," + System.DateTime.Today.ToString( "yyyy-MM-dd" ) + "\"><img src=\"Resources/abordagem.png\" title=\"Nova abordagem\"", page.Text );
+         Assert.Contains( "<a href=\"loja.aspx?DSP,L1\">L1</a>", page.Text );
+      }
+
+      [Fact]
+      public void WithoutASignedInUserTheListIsEmpty( )
+      {
+         Assert.Empty( Open( ).Rows( ) );
+      }
+
+      [Fact]
+      public void SearchKeepsContactsWithAColumnStartingWithTheText( )
+      {
+         SignIn( "U1" );
+         var page = Post( Open( ), "REFRESH", "vFILTERFULLTEXT", "Ana" );
+         Assert.Equal( new[] { "001", "003" }, Codes( page ) );
+         Assert.Equal( 10, Post( page, "REFRESH", "vFILTERFULLTEXT", "" ).Rows( ).Length );
+      }
+
+      [Fact]
+      public void PagingMovesThroughThePages( )
+      {
+         SignIn( "U1" );
+         var next = Post( Open( ), "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "Next" );
+         Assert.Equal( new[] { "016", "017", "018", "019", "020", "021" }, Codes( next ) );
+         Assert.Contains( "Página 2 de 2", next.Text );
+         Assert.Equal( Codes( next ), Codes( Post( next, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "Next" ) ) );
+         Assert.Equal( "001", Codes( Post( next, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "Previous" ) ).First( ) );
+         var last = Post( Open( ), "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "Last" );
+         Assert.Equal( "016", Codes( last ).First( ) );
+         Assert.Equal( "001", Codes( Post( last, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "First" ) ).First( ) );
+         Assert.Equal( "016", Codes( Post( Open( ), "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "2" ) ).First( ) );
+      }
+
+      [Fact]
+      public void RowsPerPageGoesBackToTheFirstPage( )
+      {
+         SignIn( "U1" );
+         var next = Post( Open( ), "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "Next" );
+         var page = Post( next, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE", "GRIDPAGINATIONBAR_RowsPerPageSelectedValue", "4" );
+         Assert.Equal( new[] { "001", "002", "003", "004" }, Codes( page ) );
+         Assert.Contains( "Página 1 de 4", page.Text );
+      }
+
+      [Fact]
+      public void TypeValidationTakesAndGivesNothing( )
+      {
+         SignIn( "U1" );
+         var page = Open( );
+         Assert.Equal( Codes( page ), Codes( Post( page, "NULL" ) ) );
+      }
+   }
+}
