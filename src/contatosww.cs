@@ -520,6 +520,8 @@ namespace GeneXus.Programs {
             returnInSub = true;
             if (true) return;
          }
+         Ddo_grid_Caption = "Opções";
+         Ddo_managefilters_Caption = "Filtros";
       }
 
       /// <summary>
@@ -676,6 +678,16 @@ namespace GeneXus.Programs {
       {
          /* Refresh Routine */
          returnInSub = false;
+         if ( AV39ManageFiltersExecutionStep == 1 )
+         {
+            AV39ManageFiltersExecutionStep = 2;
+         }
+         else if ( AV39ManageFiltersExecutionStep == 2 )
+         {
+            AV39ManageFiltersExecutionStep = 0;
+         }
+         /* Execute user subroutine: 'LOADSAVEDFILTERS' */
+         S172 ();
          edtContatosCod_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
          edtContatosLoja_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
          edtContatosNome_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
@@ -695,6 +707,8 @@ namespace GeneXus.Programs {
             returnInSub = true;
             if (true) return;
          }
+         /* Execute user subroutine: 'SETDDOVALUES' */
+         S142 ();
       }
 
       protected void S132( )
@@ -877,6 +891,218 @@ namespace GeneXus.Programs {
          subgrid_firstpage( ) ;
       }
 
+      /// <summary>
+      /// A sort option orders by the column that the control names; a filter option sets that column's
+      /// typed text and chosen value. Either way the grid goes back to its first page.
+      /// </summary>
+      protected void E140M2( )
+      {
+         /* Ddo_grid_Onoptionclicked Routine */
+         returnInSub = false;
+         if ( ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderASC#>") == 0 ) || ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>") == 0 ) )
+         {
+            AV14OrderedDsc = ((StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0) ? true : false);
+            if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosCod") == 0 )
+            {
+               AV13OrderedBy = 1;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosLoja") == 0 )
+            {
+               AV13OrderedBy = 2;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosNome") == 0 )
+            {
+               AV13OrderedBy = 3;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosTelefone1") == 0 )
+            {
+               AV13OrderedBy = 4;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosTelefone2") == 0 )
+            {
+               AV13OrderedBy = 5;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosEmail") == 0 )
+            {
+               AV13OrderedBy = 6;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosCEP") == 0 )
+            {
+               AV13OrderedBy = 7;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosCidade") == 0 )
+            {
+               AV13OrderedBy = 8;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosUf") == 0 )
+            {
+               AV13OrderedBy = 9;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosTipo") == 0 )
+            {
+               AV13OrderedBy = 10;
+            }
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#Filter#>") == 0 )
+         {
+            if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosCod") == 0 )
+            {
+               AV46TFContatosCod = Ddo_grid_Filteredtext_get;
+               AV47TFContatosCod_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosLoja") == 0 )
+            {
+               AV50TFContatosLoja = Ddo_grid_Filteredtext_get;
+               AV51TFContatosLoja_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosNome") == 0 )
+            {
+               AV54TFContatosNome = Ddo_grid_Filteredtext_get;
+               AV55TFContatosNome_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosTelefone1") == 0 )
+            {
+               AV58TFContatosTelefone1 = Ddo_grid_Filteredtext_get;
+               AV59TFContatosTelefone1_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosTelefone2") == 0 )
+            {
+               AV62TFContatosTelefone2 = Ddo_grid_Filteredtext_get;
+               AV63TFContatosTelefone2_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosEmail") == 0 )
+            {
+               AV66TFContatosEmail = Ddo_grid_Filteredtext_get;
+               AV67TFContatosEmail_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosCEP") == 0 )
+            {
+               AV70TFContatosCEP = Ddo_grid_Filteredtext_get;
+               AV71TFContatosCEP_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosCidade") == 0 )
+            {
+               AV74TFContatosCidade = Ddo_grid_Filteredtext_get;
+               AV75TFContatosCidade_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosUf") == 0 )
+            {
+               AV78TFContatosUf = Ddo_grid_Filteredtext_get;
+               AV79TFContatosUf_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ContatosTipo") == 0 )
+            {
+               AV82TFContatosTipo = Ddo_grid_Filteredtext_get;
+               AV83TFContatosTipo_Sel = Ddo_grid_Selectedvalue_get;
+            }
+            subgrid_firstpage( ) ;
+         }
+      }
+
+      /// <summary>
+      /// The header shows the order as "column:ASC" or "column:DSC", and each column's typed text and
+      /// chosen value, in the columns' order, separated by "|".
+      /// </summary>
+      protected void S142( )
+      {
+         /* 'SETDDOVALUES' Routine */
+         Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( (decimal)(AV13OrderedBy), 4, 0))+":"+(AV14OrderedDsc ? "DSC" : "ASC");
+         Ddo_grid_Filteredtext_set = AV46TFContatosCod+"|"+AV50TFContatosLoja+"|"+AV54TFContatosNome+"|"+AV58TFContatosTelefone1+"|"+AV62TFContatosTelefone2+"|"+AV66TFContatosEmail+"|"+AV70TFContatosCEP+"|"+AV74TFContatosCidade+"|"+AV78TFContatosUf+"|"+AV82TFContatosTipo;
+         Ddo_grid_Selectedvalue_set = AV47TFContatosCod_Sel+"|"+AV51TFContatosLoja_Sel+"|"+AV55TFContatosNome_Sel+"|"+AV59TFContatosTelefone1_Sel+"|"+AV63TFContatosTelefone2_Sel+"|"+AV67TFContatosEmail_Sel+"|"+AV71TFContatosCEP_Sel+"|"+AV75TFContatosCidade_Sel+"|"+AV79TFContatosUf_Sel+"|"+AV83TFContatosTipo_Sel;
+         Ddo_gridcolumnsselector_Columnsselectorvalues = AV31ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "FenralixAppU8");
+      }
+
+      /// <summary>
+      /// Takes the visibility of the posted columns by name, and keeps it in the session and as the
+      /// user's stored value.
+      /// </summary>
+      protected void E150M2( )
+      {
+         /* Ddo_gridcolumnsselector_Oncolumnschanged Routine */
+         AV19ColumnsSelectorXML = Ddo_gridcolumnsselector_Columnsselectorvalues;
+         AV32ColumnsSelectorAux = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
+         AV32ColumnsSelectorAux.FromXml(AV19ColumnsSelectorXML, null, "WWPColumnsSelector", "FenralixAppU8");
+         new GeneXus.Programs.wwpbaseobjects.wwp_columnselector_updatecolumns(context ).execute( ref  AV32ColumnsSelectorAux, ref  AV31ColumnsSelector) ;
+         AV26UserCustomValue = AV31ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "FenralixAppU8");
+         AV38Session.Set("ContatosWWColumnsSelector", AV26UserCustomValue);
+         new GeneXus.Programs.wwpbaseobjects.savecolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector",  AV26UserCustomValue) ;
+      }
+
+      /// <summary>
+      /// Cleans the filters, opens the page that saves them under a name, or loads the saved filters
+      /// that the key names.
+      /// </summary>
+      protected void E110M2( )
+      {
+         /* Ddo_managefilters_Onoptionclicked Routine */
+         returnInSub = false;
+         if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Clean#>") == 0 )
+         {
+            /* Execute user subroutine: 'CLEANFILTERS' */
+            S162 ();
+            subgrid_firstpage( ) ;
+         }
+         else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Save#>") == 0 )
+         {
+            /* Execute user subroutine: 'SAVEGRIDSTATE' */
+            S132 ();
+            context.PopUp(formatLink("wwpbaseobjects.savefilteras.aspx", new object[] {"ContatosWWFilters", AV98Pgmname+"GridState"}), new Object[] {});
+            AV39ManageFiltersExecutionStep = 2;
+         }
+         else
+         {
+            AV40ManageFiltersXml = new GeneXus.Programs.wwpbaseobjects.loadgridstate(context).executeUdp(  "ContatosWWFilters|"+Ddo_managefilters_Activeeventkey);
+            if ( String.IsNullOrEmpty(StringUtil.RTrim( AV40ManageFiltersXml)) )
+            {
+               GX_msglist.addItem("O filtro selecionado não existe mais.");
+            }
+            else
+            {
+               /* Execute user subroutine: 'CLEANFILTERS' */
+               S162 ();
+               AV38Session.Set(AV98Pgmname+"GridState", AV40ManageFiltersXml);
+               /* Execute user subroutine: 'LOADGRIDSTATE' */
+               S112 ();
+               subgrid_firstpage( ) ;
+            }
+         }
+      }
+
+      protected void S162( )
+      {
+         /* 'CLEANFILTERS' Routine */
+         AV16FilterFullText = "";
+         AV46TFContatosCod = "";
+         AV47TFContatosCod_Sel = "";
+         AV50TFContatosLoja = "";
+         AV51TFContatosLoja_Sel = "";
+         AV54TFContatosNome = "";
+         AV55TFContatosNome_Sel = "";
+         AV58TFContatosTelefone1 = "";
+         AV59TFContatosTelefone1_Sel = "";
+         AV62TFContatosTelefone2 = "";
+         AV63TFContatosTelefone2_Sel = "";
+         AV66TFContatosEmail = "";
+         AV67TFContatosEmail_Sel = "";
+         AV70TFContatosCEP = "";
+         AV71TFContatosCEP_Sel = "";
+         AV74TFContatosCidade = "";
+         AV75TFContatosCidade_Sel = "";
+         AV78TFContatosUf = "";
+         AV79TFContatosUf_Sel = "";
+         AV82TFContatosTipo = "";
+         AV83TFContatosTipo_Sel = "";
+      }
+
+      protected void S172( )
+      {
+         /* 'LOADSAVEDFILTERS' Routine */
+         GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 = AV43ManageFiltersData;
+         new GeneXus.Programs.wwpbaseobjects.wwp_managefiltersloadsavedfilters(context ).execute(  "ContatosWWFilters", out  GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4) ;
+         AV43ManageFiltersData = GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4;
+      }
+
       public void Valid_Contatostipo( )
       {
       }
@@ -892,6 +1118,16 @@ namespace GeneXus.Programs {
          GxWebStd.gx_button_ctrl( context, "BTNEXPORTREPORT", "'DOEXPORTREPORT'", "Relatório") ;
          GxWebStd.gx_single_line_edit( context, "vFILTERFULLTEXT", AV16FilterFullText) ;
          GxWebStd.gx_button_ctrl( context, "BTNREFRESH", "REFRESH", "Pesquisar") ;
+         ucDdo_managefilters.SetProperty("Caption", Ddo_managefilters_Caption);
+         ucDdo_managefilters.SetProperty("DropDownOptionsData", AV43ManageFiltersData);
+         ucDdo_managefilters.Render(context, "dvelop.gxbootstrap.ddoregular", "DDO_MANAGEFILTERS", "DDO_MANAGEFILTERSContainer");
+         ucDdo_grid.SetProperty("Caption", Ddo_grid_Caption);
+         ucDdo_grid.SetProperty("ColumnIds", "ContatosCod|ContatosLoja|ContatosNome|ContatosTelefone1|ContatosTelefone2|ContatosEmail|ContatosCEP|ContatosCidade|ContatosUf|ContatosTipo");
+         ucDdo_grid.SetProperty("SortedStatus", Ddo_grid_Sortedstatus);
+         ucDdo_grid.SetProperty("FilteredText_set", Ddo_grid_Filteredtext_set);
+         ucDdo_grid.SetProperty("SelectedValue_set", Ddo_grid_Selectedvalue_set);
+         ucDdo_grid.Render(context, "dvelop.gxbootstrap.ddogridtitlesettingsm", "DDO_GRID", "DDO_GRIDContainer");
+         ucDdo_gridcolumnsselector.Render(context, "dvelop.gxbootstrap.ddogridcolumnsselector", "DDO_GRIDCOLUMNSSELECTOR", "DDO_GRIDCOLUMNSSELECTORContainer");
          GridContainer.AddColumnProperties(GridColumn);
          GridColumn = GXWebColumn.GetNew(isAjaxCallMode( ));
          GridColumn.AddObjectProperty("Title", "Abordagem");

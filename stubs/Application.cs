@@ -18,6 +18,8 @@ namespace GeneXus.Application
       void SetDefaultTheme( string theme );
       void SetSubmitInitialConfig( IGxContext caller );
       void CloseConnections( );
+      void PopUp( string url, Object[] parms );
+      void setWebReturnParms( Object[] parms );
    }
 
    public class GxContext : IGxContext
@@ -70,6 +72,22 @@ namespace GeneXus.Application
       {
          session = caller.GetSession( );
          theme = ((GxContext)caller).theme;
+      }
+
+      /// <summary>
+      /// The page shows a link that opens the URL in a new window.
+      /// </summary>
+      public void PopUp( string url, Object[] parms )
+      {
+         Page.popup = url;
+      }
+
+      /// <summary>
+      /// The page returns to the page that opened it.
+      /// </summary>
+      public void setWebReturnParms( Object[] parms )
+      {
+         Page.ReturnToCaller( );
       }
 
       public void CloseConnections( )

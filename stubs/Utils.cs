@@ -41,6 +41,21 @@ namespace GeneXus.Utils
          return (s ?? "").Trim( );
       }
 
+      /// <summary>
+      /// The text from a position (1 for the first character) on, to its end when the length is -1.
+      /// </summary>
+      public static string Substring( string s, int start, int length )
+      {
+         s = s ?? "";
+         start = Math.Min( Math.Max( start - 1, 0 ), s.Length );
+         return length < 0 ? s.Substring( start ) : s.Substring( start, Math.Min( length, s.Length - start ) );
+      }
+
+      public static int Len( string s )
+      {
+         return (s ?? "").Length;
+      }
+
       public static string Concat( string a, string b, string separator )
       {
          return a + separator + b;

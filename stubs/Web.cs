@@ -107,6 +107,8 @@ namespace GeneXus.Http
       internal HashSet<string> inputs = new HashSet<string>( );
       Dictionary<string, string> metadata = new Dictionary<string, string>( );
       string redirect;
+      internal string popup;
+      int nextPar;
 
       public bool IsReusable
       {
@@ -118,6 +120,11 @@ namespace GeneXus.Http
       public void ProcessRequest( HttpContext httpContext )
       {
          ((GxContext)context).Page = this;
+         string caller = httpContext.Request.HttpMethod == "POST" ? httpContext.Request.Unvalidated.Form["gxcaller"] : (httpContext.Request.UrlReferrer == null ? null : httpContext.Request.UrlReferrer.ToString( ));
+         if ( caller != null )
+         {
+            hiddens["gxcaller"] = caller;
+         }
          initialize( );
          InitializeDynEvents( );
          webExecute( );
@@ -168,6 +175,24 @@ namespace GeneXus.Http
       protected string formatLink( string page, object[] parms )
       {
          return page + "?" + string.Join( ",", parms.Select( p => HttpUtility.UrlEncode( p is DateTime ? DateTimeUtil.FormatDateParm( (DateTime)p ) : StringUtil.RTrim( Convert.ToString( p, CultureInfo.InvariantCulture ) ) ) ) );
+      }
+
+      /// <summary>
+      /// The next of the page's parameters, which the query string gives separated by commas.
+      /// </summary>
+      protected string GetNextPar( )
+      {
+         string[] parms = (HttpContext.Current.Request.Url.Query.TrimStart( '?' )).Split( ',' );
+         return nextPar < parms.Length ? HttpUtility.UrlDecode( parms[nextPar++] ) : "";
+      }
+
+      internal void ReturnToCaller( )
+      {
+         string caller;
+         if ( hiddens.TryGetValue( "gxcaller", out caller ) )
+         {
+            redirect = caller;
+         }
       }
 
       protected void CallWebObject( string url )
@@ -280,6 +305,10 @@ namespace GeneXus.Http
       {
          html.Append( "<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>" + HttpUtility.HtmlEncode( Form.Caption ) + "</title></head><body>\n" );
          html.Append( "<form method=\"post\" action=\"" + page + "\">\n" );
+         if ( popup != null )
+         {
+            html.Append( "<a class=\"gx-popup\" href=\"" + HttpUtility.HtmlAttributeEncode( popup ) + "\" target=\"_blank\">" + HttpUtility.HtmlEncode( popup ) + "</a>\n" );
+         }
          foreach ( string text in GX_msglist.items )
          {
             html.Append( "<p class=\"gx-message\">" + HttpUtility.HtmlEncode( text ) + "</p>\n" );
@@ -346,9 +375,12 @@ namespace GeneXus.WebControls
    {
       internal Dictionary<string, string> properties = new Dictionary<string, string>( );
 
+      /// <summary>
+      /// A list of structured items shows an item's values separated by " / ", items by " | ".
+      /// </summary>
       public void SetProperty( string name, object value )
       {
-         properties[name] = Convert.ToString( value, CultureInfo.InvariantCulture );
+         properties[name] = value is IGxCollection ? string.Join( " | ", ((IGxCollection)value).Cast<GxUserType>( ).Select( i => string.Join( " / ", System.Xml.Linq.XElement.Parse( i.ToXml( false, true, "Item", "" ) ).Elements( ).Select( e => e.Value ) ) ) ) : Convert.ToString( value, CultureInfo.InvariantCulture );
       }
 
       public void Render( IGxContext context, string type, string internalName, string containerName )

@@ -28,7 +28,12 @@ namespace Contatos.Tests
          fields["gxevent"] = gxevent;
          for ( int i = 0 ; i < fieldValues.Length ; i += 2 )
             fields[fieldValues[i]] = fieldValues[i + 1];
-         return new Page( this, client.PostAsync( "contatosww.aspx", new FormUrlEncodedContent( fields ) ).Result );
+         return Post( "contatosww.aspx", fields );
+      }
+
+      public Page Post( string url, Dictionary<string, string> fields )
+      {
+         return new Page( this, client.PostAsync( url, new FormUrlEncodedContent( fields ) ).Result );
       }
    }
 

@@ -94,5 +94,75 @@ namespace Contatos.Tests
          var page = Open( );
          Assert.Equal( Codes( page ), Codes( Post( page, "NULL" ) ) );
       }
+   
+      Page Option( Page page, string key, string column, string text = "", string value = "" )
+      {
+         return Post( page, "DDO_GRID.ONOPTIONCLICKED", "DDO_GRID_ActiveEventKey", key, "DDO_GRID_SelectedColumn", column, "DDO_GRID_FilteredText_get", text, "DDO_GRID_SelectedValue_get", value );
+      }
+
+      [Fact]
+      public void ColumnSortReordersTheRowsAndShowsInTheHeader( )
+      {
+         SignIn( "U1" );
+         var page = Option( Open( ), "<#OrderDSC#>", "ContatosNome" );
+         Assert.Equal( new[] { "Nome 21", "Nome 20" }, page.Rows( ).Take( 2 ).Select( r => r[4] ) );
+         Assert.Contains( "SortedStatus: 3:DSC", page.Text );
+         page = Option( page, "<#OrderASC#>", "ContatosCidade" );
+         Assert.Equal( new[] { "001", "002", "004" }, Codes( page ).Take( 3 ) );
+         Assert.Equal( "Santos", Option( page, "<#OrderDSC#>", "ContatosCidade" ).Rows( )[0][9] );
+      }
+
+      [Fact]
+      public void ColumnFiltersNarrowTheRowsAndShowInTheHeader( )
+      {
+         SignIn( "U1" );
+         var page = Option( Open( ), "<#Filter#>", "ContatosNome", "Ana" );
+         Assert.Equal( new[] { "001", "003" }, Codes( page ) );
+         page = Option( page, "<#Filter#>", "ContatosUf", "", "SP" );
+         Assert.Equal( new[] { "003" }, Codes( page ) );
+         Assert.Contains( "FilteredText_set: ||Ana|||||||", page.Text );
+         Assert.Contains( "SelectedValue_set: ||||||||SP|", page.Text );
+      }
+
+      [Fact]
+      public void HiddenColumnsLeaveTheTableAndStayHiddenForTheUsersNextSession( )
+      {
+         SignIn( "U1" );
+         var page = Open( );
+         string selector = page.Fields( )["DDO_GRIDCOLUMNSSELECTOR_ColumnsSelectorValues"];
+         foreach ( var column in new[] { "Telefone", "CEP" } )
+            selector = selector.Replace( "<Columnname>" + column + "</Columnname><Displayname></Displayname><Isvisible>true", "<Columnname>" + column + "</Columnname><Displayname></Displayname><Isvisible>false" );
+         page = Post( page, "DDO_GRIDCOLUMNSSELECTOR.ONCOLUMNSCHANGED", "DDO_GRIDCOLUMNSSELECTOR_ColumnsSelectorValues", selector );
+         Assert.Equal( 10, page.Rows( )[0].Length );
+         Assert.DoesNotContain( "<th>Telefone</th>", page.Html );
+         var other = new Browser( );
+         Assert.Equal( System.Net.HttpStatusCode.Found, other.Get( "login.aspx?usuario=U1" ).StatusCode );
+         Assert.DoesNotContain( "<th>CEP</th>", other.Open( ).Html );
+      }
+
+      [Fact]
+      public void SavedFiltersAreSavedCleanedAndLoadedByName( )
+      {
+         SignIn( "U1" );
+         var page = Post( Open( ), "REFRESH", "vFILTERFULLTEXT", "Ana" );
+         page = Post( page, "DDO_MANAGEFILTERS.ONOPTIONCLICKED", "DDO_MANAGEFILTERS_ActiveEventKey", "<#Save#>" );
+         var popup = System.Text.RegularExpressions.Regex.Match( page.Html, "gx-popup\" href=\"([^\"]*)\"" ).Groups[1].Value;
+         var ask = browser.Open( popup );
+         var fields = ask.Fields( );
+         fields["gxcaller"] = "contatosww.aspx";
+         fields["vFILTERNAME"] = "Rio";
+         fields["gxevent"] = "'DOSAVE'";
+         var saved = browser.Post( "wwpbaseobjects.savefilteras.aspx", fields );
+         Assert.EndsWith( "/contatosww.aspx", saved.Response.Headers.Location.ToString( ) );
+         page = Post( page, "DDO_MANAGEFILTERS.ONOPTIONCLICKED", "DDO_MANAGEFILTERS_ActiveEventKey", "<#Clean#>" );
+         Assert.Equal( 10, page.Rows( ).Length );
+         Assert.Contains( "Rio / Rio", page.Text );
+         page = Post( page, "DDO_MANAGEFILTERS.ONOPTIONCLICKED", "DDO_MANAGEFILTERS_ActiveEventKey", "Rio" );
+         Assert.Equal( new[] { "001", "003" }, Codes( page ) );
+         Assert.Equal( "Ana", page.Fields( )["vFILTERFULLTEXT"] );
+         page = Post( page, "DDO_MANAGEFILTERS.ONOPTIONCLICKED", "DDO_MANAGEFILTERS_ActiveEventKey", "Nope" );
+         Assert.Equal( new[] { "001", "003" }, Codes( page ) );
+         Assert.Contains( "O filtro selecionado não existe mais.", page.Text );
+      }
    }
 }

@@ -192,6 +192,8 @@ namespace GeneXus.Programs.wwpbaseobjects
                }
                , new Object[] {
                }
+               , new Object[] {
+               }
             }
          );
       }
@@ -205,7 +207,126 @@ namespace GeneXus.Programs.wwpbaseobjects
    }
 
    /// <summary>
-   /// The user's stored values: cursor 0 reads the value of a user and key, cursor 1 stores it.
+   /// Keeps the value as the signed-in user's stored value under the key.
+   /// </summary>
+   public class savecolumnsselectorstate : GXProcedure
+   {
+      public savecolumnsselectorstate( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      public void execute( string aP0_UserCustomizationsKey ,
+                           string aP1_UserCustomizationsValue )
+      {
+         initialize();
+         new GeneXus.Programs.getsessaoweb(context ).execute( out  AV10sdtSessao) ;
+         /* Using cursor P00003 */
+         pr_default.execute(1, new Object[] {AV10sdtSessao.gxTpr_Usuariocod, aP0_UserCustomizationsKey, aP1_UserCustomizationsValue});
+         pr_default.close(1);
+         this.cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         pr_default = new DataStoreProvider(context, new GeneXus.Programs.wwpbaseobjects.usercustomizations__default(),
+            new Object[][] {
+                new Object[] {
+               }
+               , new Object[] {
+               }
+               , new Object[] {
+               }
+            }
+         );
+      }
+
+      private SdtsdtSessao AV10sdtSessao ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
+   }
+
+   /// <summary>
+   /// The options of the saved-filters menu: clean, save as, and one per filter that the user saved
+   /// under the key, by name.
+   /// </summary>
+   public class wwp_managefiltersloadsavedfilters : GXProcedure
+   {
+      public wwp_managefiltersloadsavedfilters( IGxContext context )
+      {
+         this.context = context;
+         IsMain = false;
+         dsDefault = context.GetDataStore("Default");
+      }
+
+      public void execute( string aP0_UserKey ,
+                           out GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item> aP1_DropDownOptionsData )
+      {
+         initialize();
+         AV9DropDownOptionsData = new GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item>( context, "Item", "");
+         AV10Item = new SdtDVB_SDTDropDownOptionsData_Item(context);
+         AV10Item.gxTpr_Title = "Limpar filtros";
+         AV10Item.gxTpr_Eventkey = "<#Clean#>";
+         AV9DropDownOptionsData.Add(AV10Item);
+         AV10Item = new SdtDVB_SDTDropDownOptionsData_Item(context);
+         AV10Item.gxTpr_Title = "Salvar filtro como...";
+         AV10Item.gxTpr_Eventkey = "<#Save#>";
+         AV9DropDownOptionsData.Add(AV10Item);
+         new GeneXus.Programs.getsessaoweb(context ).execute( out  AV11sdtSessao) ;
+         /* Using cursor P00004 */
+         pr_default.execute(2, new Object[] {AV11sdtSessao.gxTpr_Usuariocod, aP0_UserKey+"|%"});
+         while ( (pr_default.getStatus(2) != 101) )
+         {
+            AV10Item = new SdtDVB_SDTDropDownOptionsData_Item(context);
+            AV10Item.gxTpr_Title = StringUtil.Substring( P00004_A2UserCustomizationsKey[0], StringUtil.Len( aP0_UserKey)+2, -1);
+            AV10Item.gxTpr_Eventkey = AV10Item.gxTpr_Title;
+            AV9DropDownOptionsData.Add(AV10Item);
+            pr_default.readNext(2);
+         }
+         pr_default.close(2);
+         aP1_DropDownOptionsData=this.AV9DropDownOptionsData;
+         this.cleanup();
+      }
+
+      public override void cleanup( )
+      {
+         exitApplication();
+      }
+
+      public override void initialize( )
+      {
+         P00004_A2UserCustomizationsKey = new string[] {""} ;
+         pr_default = new DataStoreProvider(context, new GeneXus.Programs.wwpbaseobjects.usercustomizations__default(),
+            new Object[][] {
+                new Object[] {
+               }
+               , new Object[] {
+               }
+               , new Object[] {
+               P00004_A2UserCustomizationsKey
+               }
+            }
+         );
+      }
+
+      private GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item> AV9DropDownOptionsData ;
+      private SdtDVB_SDTDropDownOptionsData_Item AV10Item ;
+      private SdtsdtSessao AV11sdtSessao ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
+      private string[] P00004_A2UserCustomizationsKey ;
+   }
+
+   /// <summary>
+   /// The user's stored values: cursor 0 reads the value of a user and key, cursor 1 stores it,
+   /// cursor 2 lists the keys of a user that start with a text.
    /// </summary>
    public class usercustomizations__default : DataStoreHelperBase
    {
@@ -214,6 +335,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          return new Cursor[] {
           new ForEachCursor(new CursorDef("P00002", "SELECT UserCustomizationsValue FROM UserCustomizations WHERE UserCustomizationsId = ? and UserCustomizationsKey = ?"))
          ,new ForEachCursor(new CursorDef("P00003", "INSERT INTO UserCustomizations(UserCustomizationsId, UserCustomizationsKey, UserCustomizationsValue) VALUES(?, ?, ?) ON CONFLICT (UserCustomizationsId, UserCustomizationsKey) DO UPDATE SET UserCustomizationsValue = EXCLUDED.UserCustomizationsValue"))
+         ,new ForEachCursor(new CursorDef("P00004", "SELECT UserCustomizationsKey FROM UserCustomizations WHERE UserCustomizationsId = ? and UserCustomizationsKey like ? ORDER BY UserCustomizationsKey"))
        };
       }
 

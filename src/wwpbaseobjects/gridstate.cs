@@ -1,7 +1,5 @@
 using System;
 using GeneXus.Application;
-using GeneXus.Data;
-using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs.wwpbaseobjects
@@ -165,25 +163,13 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
          this.context = context;
          IsMain = false;
-         dsDefault = context.GetDataStore("Default");
       }
 
       public void execute( string aP0_GridStateKey ,
                            string aP1_GridStateXML )
       {
          context.GetSession().Set(aP0_GridStateKey, aP1_GridStateXML);
-         new GeneXus.Programs.getsessaoweb(context ).execute( out  AV10sdtSessao) ;
-         pr_default = new DataStoreProvider(context, new GeneXus.Programs.wwpbaseobjects.usercustomizations__default(),
-            new Object[][] {
-                new Object[] {
-               }
-               , new Object[] {
-               }
-            }
-         );
-         /* Using cursor P00003 */
-         pr_default.execute(1, new Object[] {AV10sdtSessao.gxTpr_Usuariocod, aP0_GridStateKey, aP1_GridStateXML});
-         pr_default.close(1);
+         new GeneXus.Programs.wwpbaseobjects.savecolumnsselectorstate(context ).execute(  aP0_GridStateKey,  aP1_GridStateXML) ;
          this.cleanup();
       }
 
@@ -196,9 +182,6 @@ namespace GeneXus.Programs.wwpbaseobjects
       {
       }
 
-      private SdtsdtSessao AV10sdtSessao ;
-      private IGxDataStore dsDefault ;
-      private IDataStoreProvider pr_default ;
    }
 
 }
