@@ -8,11 +8,12 @@ runuser -u postgres -- psql -q -c "DO \$\$BEGIN IF NOT EXISTS (SELECT FROM pg_ro
 runuser -u postgres -- dropdb --if-exists contatos_test && runuser -u postgres -- createdb -O contatos contatos_test || exit 1
 PGPASSWORD=contatos psql -q -h 127.0.0.1 -U contatos -d contatos_test -v ON_ERROR_STOP=1 -f db/schema.sql || exit 1
 dotnet build tests/tests.csproj -nologo -v q || exit 1
-web=$(mktemp -d)
+web="$PWD/tests/bin/web"
+rm -rf "$web" && mkdir -p "$web"
 sed 's/Database=contatos;/Database=contatos_test;/' web.config > "$web/web.config" && ln -s "$PWD/bin" "$PWD/Resources" "$web/"
 PORT=8091 WEB_ROOT="$web" setsid ./start.sh > "$web.log" 2>&1 &
 host=$!
-trap 'kill -- -$host; rm -rf "$web" "$web.log"' EXIT
+trap 'kill -- -$host' EXIT
 for i in $(seq 60); do curl -sf -o /dev/null http://127.0.0.1:8091/login.aspx && break; sleep 1; done
 mono tools/net48/xunit.console.exe tests/bin/contatos.tests.dll -noshadow | tee /tmp/contatos-tests.log
 rc=$?

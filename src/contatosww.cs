@@ -1103,6 +1103,32 @@ namespace GeneXus.Programs {
          AV43ManageFiltersData = GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4;
       }
 
+      /// <summary>
+      /// Runs the spreadsheet export in the page's context and sends the browser to the file it
+      /// writes; without a file, its error shows on the page.
+      /// </summary>
+      protected void E160M2( )
+      {
+         /* 'DoExport' Routine */
+         new GeneXus.Programs.contatoswwexport(context ).execute( out  AV17ExcelFilename, out  AV18ErrorMessage) ;
+         if ( StringUtil.StrCmp(AV17ExcelFilename, "") != 0 )
+         {
+            CallWebObject(formatLink(AV17ExcelFilename) );
+         }
+         else
+         {
+            GX_msglist.addItem(AV18ErrorMessage);
+         }
+      }
+
+      protected void E170M2( )
+      {
+         /* 'DoExportReport' Routine */
+         Innewwindow1_Target = formatLink("contatoswwexportreport.aspx") ;
+         Innewwindow1_Height = "600";
+         Innewwindow1_Width = "800";
+      }
+
       public void Valid_Contatostipo( )
       {
       }
@@ -1178,6 +1204,10 @@ namespace GeneXus.Programs {
          ucGridpaginationbar.SetProperty("CurrentPage", AV87GridCurrentPage);
          ucGridpaginationbar.SetProperty("PageCount", AV88GridPageCount);
          ucGridpaginationbar.Render(context, "dvelop.dvpaginationbar", "GRIDPAGINATIONBAR", "GRIDPAGINATIONBARContainer");
+         ucInnewwindow1.SetProperty("Target", Innewwindow1_Target);
+         ucInnewwindow1.SetProperty("Height", Innewwindow1_Height);
+         ucInnewwindow1.SetProperty("Width", Innewwindow1_Width);
+         ucInnewwindow1.Render(context, "innewwindow", "INNEWWINDOW1", "INNEWWINDOW1Container");
          send_integrity_footer_hashes( ) ;
          RenderHtmlCloseForm( ) ;
       }

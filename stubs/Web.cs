@@ -172,6 +172,11 @@ namespace GeneXus.Http
       {
       }
 
+      protected string formatLink( string page )
+      {
+         return page;
+      }
+
       protected string formatLink( string page, object[] parms )
       {
          return page + "?" + string.Join( ",", parms.Select( p => HttpUtility.UrlEncode( p is DateTime ? DateTimeUtil.FormatDateParm( (DateTime)p ) : StringUtil.RTrim( Convert.ToString( p, CultureInfo.InvariantCulture ) ) ) ) );
