@@ -1,4 +1,8 @@
+using System;
 using System.Configuration;
+using System.IO;
+using System.Linq;
+using ClosedXML.Excel;
 using System.Xml.Linq;
 using GeneXus.Application;
 using GeneXus.Programs.wwpbaseobjects;
@@ -56,6 +60,31 @@ namespace Contatos.Tests
          for ( int i = 0 ; i < nameValues.Length ; i += 2 )
             state.gxTpr_Filtervalues.Add( new SdtWWPGridState_FilterValue( new GxContext( ) ) { gxTpr_Name = nameValues[i], gxTpr_Value = nameValues[i + 1] } );
          return state.ToXml( false, true, "WWPGridState", "FenralixAppU8" );
+      }
+
+      /// <summary>Runs the action while every name the export may pick in the folder is a directory.</summary>
+      public static void WithExportFilesBlocked( string dir, Action action )
+      {
+         foreach ( var old in Directory.GetFiles( dir, "ContatosWWExport-*.xlsx" ) )
+            File.Delete( old );
+         for ( int i = 0 ; i < 10000 ; i++ )
+            Directory.CreateDirectory( Path.Combine( dir, "ContatosWWExport-" + i + ".xlsx" ) );
+         try
+         {
+            action( );
+         }
+         finally
+         {
+            for ( int i = 0 ; i < 10000 ; i++ )
+               Directory.Delete( Path.Combine( dir, "ContatosWWExport-" + i + ".xlsx" ) );
+         }
+      }
+
+      /// <summary>The first sheet's rows, each the texts of its non-empty cells.</summary>
+      public static string[][] Rows( XLWorkbook book )
+      {
+         var sheet = book.Worksheet( 1 );
+         return Enumerable.Range( 1, sheet.LastRowUsed( ).RowNumber( ) ).Select( r => Enumerable.Range( 1, 10 ).Select( c => sheet.Cell( r, c ).GetString( ) ).Where( v => v != "" ).ToArray( ) ).ToArray( );
       }
 
       public static string ColumnsSelector( params string[] hidden )

@@ -38,10 +38,7 @@ namespace Contatos.Tests
          Assert.Matches( @"/ContatosWWExport-\d+\.xlsx$", location );
          using ( var stream = browser.Get( location ).Content.ReadAsStreamAsync( ).Result )
          using ( var book = new XLWorkbook( stream ) )
-         {
-            var sheet = book.Worksheet( 1 );
-            return Enumerable.Range( 1, sheet.LastRowUsed( ).RowNumber( ) ).Select( r => Enumerable.Range( 1, 10 ).Select( c => sheet.Cell( r, c ).GetString( ) ).Where( v => v != "" ).ToArray( ) ).ToArray( );
-         }
+            return Db.Rows( book );
       }
 
       int pages;
@@ -97,22 +94,13 @@ namespace Contatos.Tests
       public void AnExportThatCannotBeWrittenShowsItsErrorOnThePage( )
       {
          var page = browser.Open( );
-         foreach ( var old in Directory.GetFiles( WebRoot, "ContatosWWExport-*.xlsx" ) )
-            File.Delete( old );
-         for ( int i = 0 ; i < 10000 ; i++ )
-            Directory.CreateDirectory( Path.Combine( WebRoot, "ContatosWWExport-" + i + ".xlsx" ) );
-         try
+         Db.WithExportFilesBlocked( WebRoot, ( ) =>
          {
             var export = browser.Post( page, "'DOEXPORT'" );
             Assert.Null( export.Response.Headers.Location );
             Assert.Matches( "<p class=\"gx-message\">[^<]+</p>", export.Html );
             Assert.Equal( 10, export.Rows( ).Length );
-         }
-         finally
-         {
-            for ( int i = 0 ; i < 10000 ; i++ )
-               Directory.Delete( Path.Combine( WebRoot, "ContatosWWExport-" + i + ".xlsx" ) );
-         }
+         } );
       }
    }
 }

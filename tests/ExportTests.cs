@@ -26,11 +26,7 @@ namespace Contatos.Tests
       static string[][] Sheet( string fileName )
       {
          using ( var book = new XLWorkbook( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, fileName ) ) )
-         {
-            var sheet = book.Worksheet( 1 );
-            int rows = sheet.LastRowUsed( ).RowNumber( );
-            return Enumerable.Range( 1, rows ).Select( r => Enumerable.Range( 1, 10 ).Select( c => sheet.Cell( r, c ).GetString( ) ).Where( v => v != "" ).ToArray( ) ).ToArray( );
-         }
+            return Db.Rows( book );
       }
 
       [Fact]
@@ -109,22 +105,13 @@ namespace Contatos.Tests
       [Fact]
       public void ADocumentThatCannotBeWrittenGivesNoFileAndItsErrorText( )
       {
-         string dir = AppDomain.CurrentDomain.BaseDirectory;
-         DeleteFiles( );
-         for ( int i = 0 ; i < 10000 ; i++ )
-            Directory.CreateDirectory( Path.Combine( dir, "ContatosWWExport-" + i + ".xlsx" ) );
-         try
+         Db.WithExportFilesBlocked( AppDomain.CurrentDomain.BaseDirectory, ( ) =>
          {
             string fileName;
             string error = new contatoswwexport( ).executeUdp( out fileName );
             Assert.Equal( "", fileName );
             Assert.NotEqual( "", error );
-         }
-         finally
-         {
-            for ( int i = 0 ; i < 10000 ; i++ )
-               Directory.Delete( Path.Combine( dir, "ContatosWWExport-" + i + ".xlsx" ) );
-         }
+         } );
       }
 
       [Fact]
