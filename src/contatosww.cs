@@ -1061,7 +1061,7 @@ namespace GeneXus.Programs {
             {
                /* Execute user subroutine: 'CLEANFILTERS' */
                S162 ();
-               AV38Session.Set(AV98Pgmname+"GridState", AV40ManageFiltersXml);
+               new GeneXus.Programs.wwpbaseobjects.savegridstate(context ).execute(  AV98Pgmname+"GridState",  AV40ManageFiltersXml) ;
                /* Execute user subroutine: 'LOADGRIDSTATE' */
                S112 ();
                subgrid_firstpage( ) ;

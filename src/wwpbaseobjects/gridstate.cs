@@ -155,7 +155,8 @@ namespace GeneXus.Programs.wwpbaseobjects
    }
 
    /// <summary>
-   /// Keeps the grid state in the session and as the signed-in user's stored value, under the key.
+   /// Keeps the grid state in the session and as the signed-in user's stored value, under the key,
+   /// when it differs from the one the session holds.
    /// </summary>
    public class savegridstate : GXProcedure
    {
@@ -168,8 +169,11 @@ namespace GeneXus.Programs.wwpbaseobjects
       public void execute( string aP0_GridStateKey ,
                            string aP1_GridStateXML )
       {
-         context.GetSession().Set(aP0_GridStateKey, aP1_GridStateXML);
-         new GeneXus.Programs.wwpbaseobjects.savecolumnsselectorstate(context ).execute(  aP0_GridStateKey,  aP1_GridStateXML) ;
+         if ( StringUtil.StrCmp(context.GetSession().Get(aP0_GridStateKey), aP1_GridStateXML) != 0 )
+         {
+            context.GetSession().Set(aP0_GridStateKey, aP1_GridStateXML);
+            new GeneXus.Programs.wwpbaseobjects.savecolumnsselectorstate(context ).execute(  aP0_GridStateKey,  aP1_GridStateXML) ;
+         }
          this.cleanup();
       }
 
