@@ -292,12 +292,14 @@ namespace GeneXus.Http
       }
 
       /// <summary>
-      /// Runs the posted event: the page's state from the inputs of REFRESH, then the event's own
-      /// inputs, then its handler; the refresh that follows every post is REFRESH's own handler.
+      /// Runs the posted event: the form's caption and the page's state from the inputs of REFRESH,
+      /// then the event's own inputs, then its handler; the refresh that follows every post is
+      /// REFRESH's own handler.
       /// </summary>
       protected void dispatchEvents( )
       {
          string key = HttpContext.Current.Request.Unvalidated.Form["gxevent"] ?? "REFRESH";
+         Form.Caption = HttpContext.Current.Request.Unvalidated.Form["FORM_Caption"] ?? Form.Caption;
          ReadParms( "REFRESH" );
          if ( key != "REFRESH" && metadata.ContainsKey( key ) )
          {
@@ -321,12 +323,13 @@ namespace GeneXus.Http
       }
 
       /// <summary>
-      /// Writes a hidden field for every input of the events that the page did not show, holding its
-      /// member's value, and closes the form.
+      /// Writes a hidden field for the form's caption and for every input of the events that the page
+      /// did not show, holding its member's value, and closes the form.
       /// </summary>
       protected void RenderHtmlCloseForm( )
       {
          Dictionary<string, string> fields = new Dictionary<string, string>( hiddens );
+         fields["FORM_Caption"] = Form.Caption;
          foreach ( string key in metadata.Keys )
          {
             foreach ( Dictionary<string, string> parm in Parms( key ) )

@@ -59,6 +59,7 @@ namespace Contatos.Tests
          SignIn( "U1" );
          var page = Post( Open( ), "REFRESH", "vFILTERFULLTEXT", "Ana" );
          Assert.Equal( new[] { "001", "003" }, Codes( page ) );
+         Assert.Contains( "<title>Contatos</title>", page.Html );
          Assert.Equal( 10, Post( page, "REFRESH", "vFILTERFULLTEXT", "" ).Rows( ).Length );
       }
 
