@@ -429,7 +429,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// A GET starts the page; a post runs its event. Either way the grid refreshes and the page renders.
+      /// A GET starts the page; a post takes the user from the session and runs its event. Either way
+      /// the grid refreshes and the page renders.
       /// </summary>
       public override void webExecute( )
       {
@@ -441,6 +442,8 @@ namespace GeneXus.Programs {
          }
          else
          {
+            new GeneXus.Programs.getsessaoweb(context ).execute( out  AV93sdtSessao) ;
+            AV94contatosCodusu = AV93sdtSessao.gxTpr_Usuariocod;
             dispatchEvents( ) ;
          }
          Refresh( ) ;

@@ -45,6 +45,8 @@ namespace Contatos.Tests
          Assert.Contains( "<a href=\"contatos.aspx?DSP,001\">", page.Text );
          Assert.Contains( "<a href=\"abordagem.aspx?001," + System.DateTime.Today.ToString( "yyyy-MM-dd" ) + "\"><img src=\"Resources/abordagem.png\" title=\"Nova abordagem\"", page.Text );
          Assert.Contains( "<a href=\"loja.aspx?DSP,L1\">L1</a>", page.Text );
+         SignIn( "U2" );
+         Assert.Equal( new[] { "101" }, Codes( Post( page, "REFRESH" ) ) );
       }
 
       [Fact]
