@@ -50,6 +50,7 @@ namespace GeneXus.Programs {
 			gxfirstwebparm = "";
 			gxfirstwebparm_bkp = "";
 			AV16FilterFullText = "";
+			AV122ShownFilterFullText = "";
 			AV94contatosCodusu = "";
 			AV31ColumnsSelector = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
 			AV46TFContatosCod = "";

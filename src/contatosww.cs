@@ -674,13 +674,19 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Column visibility follows the columns selector; the paging figures and the grid state, which the
+      /// A search other than the one the grid shows starts on the first page. Column visibility
+      /// follows the columns selector; the paging figures and the grid state, which the
       /// exports read from the session, follow the present filters.
       /// </summary>
       protected void E190M2( )
       {
          /* Refresh Routine */
          returnInSub = false;
+         if ( StringUtil.StrCmp(AV122ShownFilterFullText, AV16FilterFullText) != 0 )
+         {
+            GRID_nFirstRecordOnPage = 0;
+            AV122ShownFilterFullText = AV16FilterFullText;
+         }
          if ( AV39ManageFiltersExecutionStep == 1 )
          {
             AV39ManageFiltersExecutionStep = 2;
@@ -1250,6 +1256,7 @@ namespace GeneXus.Programs {
       private string gxfirstwebparm ;
       private string gxfirstwebparm_bkp ;
       private string AV16FilterFullText ;
+      private string AV122ShownFilterFullText ;
       private string AV94contatosCodusu ;
       private string AV46TFContatosCod ;
       private string AV47TFContatosCod_Sel ;

@@ -78,6 +78,7 @@ namespace Contatos.Tests
          Assert.Equal( "016", Codes( last ).First( ) );
          Assert.Equal( "001", Codes( Post( last, "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "First" ) ).First( ) );
          Assert.Equal( "016", Codes( Post( Open( ), "GRIDPAGINATIONBAR.CHANGEPAGE", "GRIDPAGINATIONBAR_SelectedPage", "2" ) ).First( ) );
+         Assert.Equal( new[] { "001", "003" }, Codes( Post( next, "REFRESH", "vFILTERFULLTEXT", "Ana" ) ) );
       }
 
       [Fact]
