@@ -117,9 +117,7 @@ namespace GeneXus.Programs
 		/// </summary>
 		void executePrivate( )
 		{
-			GXt_SdtsdtSessao1 = AV85sdtSessao;
-			new GeneXus.Programs.getsessaoweb(context ).execute( out  GXt_SdtsdtSessao1) ;
-			AV85sdtSessao = GXt_SdtsdtSessao1;
+			new GeneXus.Programs.getsessaoweb(context ).execute( out  AV85sdtSessao) ;
 			// The user code from the web session limits the cursor to that user's contacts. It is
 			// the first cursor parameter.
 			AV84contatosCodusu = AV85sdtSessao.gxTpr_Usuariocod;
@@ -488,9 +486,7 @@ namespace GeneXus.Programs
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector,  "Cidade",  true) ;
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector,  "Uf",  true) ;
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector,  "Tipo",  true) ;
-			GXt_char3 = AV27UserCustomValue;
-			new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  GXt_char3) ;
-			AV27UserCustomValue = GXt_char3;
+			new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  AV27UserCustomValue) ;
 			// Merging happens only when a stored preference exists. Otherwise all ten default
 			// columns stay visible.
 			if ( StringUtil.StrCmp(StringUtil.RTrim( AV27UserCustomValue), "") != 0 )
@@ -845,7 +841,6 @@ namespace GeneXus.Programs
 			AV85sdtSessao = new SdtsdtSessao(context);
 			AV84contatosCodusu = "";
 			AV9WWPContext = new GeneXus.Programs.wwpbaseobjects.SdtWWPContext(context);
-			GXt_SdtsdtSessao1 = new SdtsdtSessao(context);
 			AV11ExcelDocument = new ExcelDocumentI();
 			AV19FilterFullText = "";
 			AV35TFContatosCod_Sel = "";
@@ -928,7 +923,6 @@ namespace GeneXus.Programs
 			P005H2_A63ContatosLoja = new string[] {""} ;
 			P005H2_A4ContatosCod = new string[] {""} ;
 			AV27UserCustomValue = "";
-			GXt_char3 = "";
 			AV25ColumnsSelectorAux = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
 			AV22GridState = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState(context);
 			AV23GridStateFilterValue = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue(context);
@@ -1011,7 +1005,6 @@ namespace GeneXus.Programs
 		private string A71ContatosUf ;
 		private string A75ContatosTipo ;
 		private string A32ContatosCodUsu ;
-		private string GXt_char3 ;
 		private bool returnInSub ;
 		private bool AV18OrderedDsc ;
 		private string AV26ColumnsSelectorXML ;
@@ -1051,7 +1044,6 @@ namespace GeneXus.Programs
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector AV25ColumnsSelectorAux ;
 		private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column AV86ColumnsSelector_Column ;
 		private SdtsdtSessao AV85sdtSessao ;
-		private SdtsdtSessao GXt_SdtsdtSessao1 ;
 	}
 
 }

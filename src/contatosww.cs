@@ -144,12 +144,10 @@ namespace GeneXus.Programs {
 
       protected int subGrid_fnc_Currentpage( )
       {
-         decimal ret;
          // Turns the zero-based first-record offset into a one-based page number. With offset 20
          // and 10 rows per page, Int(2)+1 gives page 3; with offset 25, Int(2.5)+1 also gives page
          // 3.
-         ret = NumberUtil.Int( (long)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1 ;
-         return (int)(ret) ;
+         return (int)(NumberUtil.Int( (long)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
       }
 
       /// <summary>
@@ -505,9 +503,7 @@ namespace GeneXus.Programs {
       {
          /* Start Routine */
          returnInSub = false;
-         GXt_SdtsdtSessao1 = AV93sdtSessao;
-         new GeneXus.Programs.getsessaoweb(context ).execute( out  GXt_SdtsdtSessao1) ;
-         AV93sdtSessao = GXt_SdtsdtSessao1;
+         new GeneXus.Programs.getsessaoweb(context ).execute( out  AV93sdtSessao) ;
          AV94contatosCodusu = AV93sdtSessao.gxTpr_Usuariocod;
          new GeneXus.Programs.wwpbaseobjects.loadwwpcontext(context ).execute( out  AV6WWPContext) ;
          Form.Caption = "Contatos";
@@ -665,9 +661,7 @@ namespace GeneXus.Programs {
             new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Cidade",  true) ;
             new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Uf",  true) ;
             new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV31ColumnsSelector,  "Tipo",  true) ;
-            GXt_char3 = AV26UserCustomValue;
-            new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  GXt_char3) ;
-            AV26UserCustomValue = GXt_char3;
+            new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  AV26UserCustomValue) ;
             if ( ! ( String.IsNullOrEmpty(StringUtil.RTrim( AV26UserCustomValue)) ) )
             {
                AV32ColumnsSelectorAux.FromXml(AV26UserCustomValue, null, "WWPColumnsSelector", "FenralixAppU8");
@@ -1113,9 +1107,7 @@ namespace GeneXus.Programs {
       protected void S172( )
       {
          /* 'LOADSAVEDFILTERS' Routine */
-         GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 = AV43ManageFiltersData;
-         new GeneXus.Programs.wwpbaseobjects.wwp_managefiltersloadsavedfilters(context ).execute(  "ContatosWWFilters", out  GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4) ;
-         AV43ManageFiltersData = GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4;
+         new GeneXus.Programs.wwpbaseobjects.wwp_managefiltersloadsavedfilters(context ).execute(  "ContatosWWFilters", out  AV43ManageFiltersData) ;
       }
 
       /// <summary>
@@ -1360,16 +1352,6 @@ namespace GeneXus.Programs {
       private string AV17ExcelFilename ;
       private string AV18ErrorMessage ;
       private string AV26UserCustomValue ;
-      private string GXt_char13 ;
-      private string GXt_char12 ;
-      private string GXt_char11 ;
-      private string GXt_char10 ;
-      private string GXt_char9 ;
-      private string GXt_char8 ;
-      private string GXt_char7 ;
-      private string GXt_char6 ;
-      private string GXt_char5 ;
-      private string GXt_char3 ;
       private string Ddo_managefilters_Caption ;
       private string ROClassString ;
       private string sImgUrl ;
@@ -1413,11 +1395,8 @@ namespace GeneXus.Programs {
       private msglist LclMsgLst ;
       private GxHttpRequest AV8HTTPRequest ;
       private SdtsdtSessao AV93sdtSessao ;
-      private SdtsdtSessao GXt_SdtsdtSessao1 ;
       private GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsData_Item> AV43ManageFiltersData ;
-      private GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsData_Item> GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 ;
       private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons AV85DDO_TitleSettingsIcons ;
-      private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons2 ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPContext AV6WWPContext ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext AV9TrnContext ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState AV11GridState ;

@@ -174,9 +174,7 @@ namespace GeneXus.Programs {
 			// through.
 			H000M3_AGRID_nRecordCount = new long[1] ;
 			AV93sdtSessao = new SdtsdtSessao(context);
-			GXt_SdtsdtSessao1 = new SdtsdtSessao(context);
 			AV8HTTPRequest = new GxHttpRequest( context);
-			GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons2 = new GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons(context);
 			AV6WWPContext = new GeneXus.Programs.wwpbaseobjects.SdtWWPContext(context);
 			AV38Session = context.GetSession();
 			AV19ColumnsSelectorXML = "";
@@ -186,18 +184,7 @@ namespace GeneXus.Programs {
 			AV18ErrorMessage = "";
 			AV26UserCustomValue = "";
 			AV32ColumnsSelectorAux = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
-			GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item4 = new GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item>( context, "Item", "");
 			AV12GridStateFilterValue = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue(context);
-			GXt_char13 = "";
-			GXt_char12 = "";
-			GXt_char11 = "";
-			GXt_char10 = "";
-			GXt_char9 = "";
-			GXt_char8 = "";
-			GXt_char7 = "";
-			GXt_char6 = "";
-			GXt_char5 = "";
-			GXt_char3 = "";
 			AV9TrnContext = new GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext(context);
 			ucDdo_managefilters = new GeneXus.WebControls.GXUserControl();
 			Ddo_managefilters_Caption = "";

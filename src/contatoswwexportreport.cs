@@ -200,9 +200,7 @@ namespace GeneXus.Programs
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector,  "Cidade",  true) ;
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector,  "Uf",  true) ;
 			new GeneXus.Programs.wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV24ColumnsSelector,  "Tipo",  true) ;
-			GXt_char3 = AV27UserCustomValue;
-			new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  GXt_char3) ;
-			AV27UserCustomValue = GXt_char3;
+			new GeneXus.Programs.wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "ContatosWWColumnsSelector", out  AV27UserCustomValue) ;
 			if ( StringUtil.StrCmp(StringUtil.RTrim( AV27UserCustomValue), "") != 0 )
 			{
 				AV25ColumnsSelectorAux.FromXml(AV27UserCustomValue, null, "WWPColumnsSelector", "FenralixAppU8");
@@ -569,7 +567,6 @@ namespace GeneXus.Programs
 			P005I2_A63ContatosLoja = new string[] {""} ;
 			P005I2_A4ContatosCod = new string[] {""} ;
 			AV27UserCustomValue = "";
-			GXt_char3 = "";
 			AV25ColumnsSelectorAux = new GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector(context);
 			AV22GridState = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState(context);
 			AV23GridStateFilterValue = new GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue(context);
@@ -644,7 +641,6 @@ namespace GeneXus.Programs
 		private string A71ContatosUf ;
 		private string A75ContatosTipo ;
 		private string A32ContatosCodUsu ;
-		private string GXt_char3 ;
 		private int Gx_line ;
 		private int M_top ;
 		private int P_lines ;
