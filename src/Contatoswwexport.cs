@@ -199,7 +199,7 @@ namespace GeneXus.Programs
 			// becomes 4321 and the file is "ContatosWWExport-4321.xlsx". Str pads to width 8 and
 			// Trim removes the padding.
 			AV16Random = (int)(NumberUtil.Random( )*10000);
-			AV12Filename = "ContatosWWExport-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV16Random), 8, 0)) + ".xlsx";
+			AV12Filename = "ContatosWWExport-" + StringUtil.Trim( StringUtil.Str( AV16Random, 8, 0)) + ".xlsx";
 			// Every Open, Save and Close of the document is followed by CHECK ERRORS. A nonzero
 			// ErrCode stops the export.
 			AV11ExcelDocument.Open(AV12Filename);
@@ -243,7 +243,7 @@ namespace GeneXus.Programs
 				// to the right on that row.
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Filter") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV19FilterFullText;
 			}
 			// A value chosen from the list (_Sel) wins over the typed text for the same column, so
@@ -253,7 +253,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Cod") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV35TFContatosCod_Sel;
 			}
 			else
@@ -262,7 +262,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Cod") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV34TFContatosCod;
 				}
 			}
@@ -270,7 +270,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Loja") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV37TFContatosLoja_Sel;
 			}
 			else
@@ -279,7 +279,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Loja") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV36TFContatosLoja;
 				}
 			}
@@ -287,7 +287,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Nome") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV39TFContatosNome_Sel;
 			}
 			else
@@ -296,7 +296,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Nome") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV38TFContatosNome;
 				}
 			}
@@ -304,7 +304,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Telefone") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV43TFContatosTelefone1_Sel;
 			}
 			else
@@ -313,7 +313,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Telefone") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV42TFContatosTelefone1;
 				}
 			}
@@ -321,7 +321,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Celular") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV45TFContatosTelefone2_Sel;
 			}
 			else
@@ -330,7 +330,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Celular") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV44TFContatosTelefone2;
 				}
 			}
@@ -338,7 +338,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "E-mail") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV59TFContatosEmail_Sel;
 			}
 			else
@@ -347,7 +347,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "E-mail") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV58TFContatosEmail;
 				}
 			}
@@ -355,7 +355,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "CEP") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV63TFContatosCEP_Sel;
 			}
 			else
@@ -364,7 +364,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "CEP") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV62TFContatosCEP;
 				}
 			}
@@ -372,7 +372,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Cidade") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV65TFContatosCidade_Sel;
 			}
 			else
@@ -381,7 +381,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Cidade") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV64TFContatosCidade;
 				}
 			}
@@ -389,7 +389,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Uf") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV67TFContatosUf_Sel;
 			}
 			else
@@ -398,7 +398,7 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Uf") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV66TFContatosUf;
 				}
 			}
@@ -406,7 +406,7 @@ namespace GeneXus.Programs
 			{
 				GXt_int2 = (short)(AV14CellRow);
 				new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Tipo") ;
-				AV14CellRow = (int)(GXt_int2);
+				AV14CellRow = GXt_int2;
 				AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV69TFContatosTipo_Sel;
 			}
 			else
@@ -415,13 +415,13 @@ namespace GeneXus.Programs
 				{
 					GXt_int2 = (short)(AV14CellRow);
 					new GeneXus.Programs.wwpbaseobjects.wwp_exportwritefilter(context ).execute(  ref AV11ExcelDocument,  true,  ref GXt_int2,  (short)(AV15FirstColumn),  "Tipo") ;
-					AV14CellRow = (int)(GXt_int2);
+					AV14CellRow = GXt_int2;
 					AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV68TFContatosTipo;
 				}
 			}
 			// Skips two rows so that one row stays blank between the filters and the titles. With
 			// no filters at all, the titles go on row 3 (1 + 2).
-			AV14CellRow = (int)(AV14CellRow+2);
+			AV14CellRow = AV14CellRow+2;
 		}
 
 		/// <summary>
@@ -453,7 +453,7 @@ namespace GeneXus.Programs
 			AV89GXV1 = 1;
 			while ( AV89GXV1 <= AV24ColumnsSelector.gxTpr_Columns.Count )
 			{
-				AV86ColumnsSelector_Column = ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(AV89GXV1));
+				AV86ColumnsSelector_Column = AV24ColumnsSelector.gxTpr_Columns.Item(AV89GXV1);
 				if ( AV86ColumnsSelector_Column.gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = context.GetMessage( ((StringUtil.StrCmp(AV86ColumnsSelector_Column.gxTpr_Displayname, "")==0) ? AV86ColumnsSelector_Column.gxTpr_Columnname : AV86ColumnsSelector_Column.gxTpr_Displayname), "");
@@ -461,9 +461,9 @@ namespace GeneXus.Programs
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Color = 11;
 					// Counts only visible columns, so the titles stay contiguous from the first
 					// column.
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				AV89GXV1 = (int)(AV89GXV1+1);
+				AV89GXV1 = AV89GXV1+1;
 			}
 			/* End For Each Line */
 		}
@@ -612,7 +612,7 @@ namespace GeneXus.Programs
 				A4ContatosCod = P005H2_A4ContatosCod[0];
 				// The row moves down before the record is written. The first record therefore goes
 				// on the row right below the titles, which S141 wrote at the current row.
-				AV14CellRow = (int)(AV14CellRow+1);
+				AV14CellRow = AV14CellRow+1;
 				/* Execute user subroutine: 'DO DATA LINE' */
 				S172 ();
 				if ( returnInSub )
@@ -628,55 +628,55 @@ namespace GeneXus.Programs
 				// Celular, 6 E-mail, 7 CEP, 8 Cidade, 9 Uf and 10 Tipo, the order S151 adds them
 				// in. The title loop in S141 walks the same collection in order, so a value lands
 				// under its title only while position and column agree.
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A4ContatosCod;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A63ContatosLoja;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A59ContatosNome;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A64ContatosTelefone1;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A82ContatosTelefone2;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A81ContatosEmail;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A69ContatosCEP;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(8).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A70ContatosCidade;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A71ContatosUf;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(10).gxTpr_Isvisible )
 				{
 					AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV31VisibleColumnCount), 1, 1).Text = A75ContatosTipo;
-					AV31VisibleColumnCount = (long)(AV31VisibleColumnCount+1);
+					AV31VisibleColumnCount = AV31VisibleColumnCount+1;
 				}
 				/* Execute user subroutine: 'DO DATA LINE ABOVE PAGE BREAK' */
 				S182 ();
@@ -715,7 +715,7 @@ namespace GeneXus.Programs
 			// read wins.
 			while ( AV112GXV2 <= AV22GridState.gxTpr_Filtervalues.Count )
 			{
-				AV23GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV22GridState.gxTpr_Filtervalues.Item(AV112GXV2));
+				AV23GridStateFilterValue = AV22GridState.gxTpr_Filtervalues.Item(AV112GXV2);
 				if ( StringUtil.StrCmp(AV23GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
 				{
 					AV19FilterFullText = AV23GridStateFilterValue.gxTpr_Value;
@@ -800,7 +800,7 @@ namespace GeneXus.Programs
 				{
 					AV69TFContatosTipo_Sel = AV23GridStateFilterValue.gxTpr_Value;
 				}
-				AV112GXV2 = (int)(AV112GXV2+1);
+				AV112GXV2 = AV112GXV2+1;
 			}
 			/* End For Each Line */
 		}

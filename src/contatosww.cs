@@ -182,7 +182,7 @@ namespace GeneXus.Programs {
          // The offset goes to the client as a hidden field so that the next request resumes from
          // the same position. It is written as a plain integer with no decimals, so 20 becomes
          // "20".
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // The grid is refreshed in the same request only in full AJAX mode; otherwise only the
          // hidden offset changes here.
          if ( isFullAjaxMode( ) )
@@ -192,7 +192,7 @@ namespace GeneXus.Programs {
          // The integrity hashes are sent after the hidden field is written, so they cover the new
          // offset.
          send_integrity_footer_hashes( ) ;
-         return (short)(0) ;
+         return 0 ;
       }
 
       /// <summary>
@@ -230,15 +230,15 @@ namespace GeneXus.Programs {
          // offset moves up by 10 unless EOF is set.
          if ( ( GRID_nRecordCount >= subGrid_fnc_Recordsperpage( ) ) && ( GRID_nEOF == 0 ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
          }
          else
          {
             // On refusal the offset and the hidden field stay untouched and no integrity hashes
             // are sent.
-            return (short)(2) ;
+            return 2 ;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // Only this method also copies the new offset onto the grid container's properties.
          GridContainer.AddObjectProperty("GRID_nFirstRecordOnPage", GRID_nFirstRecordOnPage);
          if ( isFullAjaxMode( ) )
@@ -279,19 +279,19 @@ namespace GeneXus.Programs {
          // 10 per page it returns 2 and leaves the offset at 5; with offset 20 it moves to 10.
          if ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( );
          }
          else
          {
-            return (short)(2) ;
+            return 2 ;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV16FilterFullText, AV94contatosCodusu, AV39ManageFiltersExecutionStep, AV31ColumnsSelector, AV46TFContatosCod, AV47TFContatosCod_Sel, AV50TFContatosLoja, AV51TFContatosLoja_Sel, AV54TFContatosNome, AV55TFContatosNome_Sel, AV58TFContatosTelefone1, AV59TFContatosTelefone1_Sel, AV62TFContatosTelefone2, AV63TFContatosTelefone2_Sel, AV66TFContatosEmail, AV67TFContatosEmail_Sel, AV70TFContatosCEP, AV71TFContatosCEP_Sel, AV74TFContatosCidade, AV75TFContatosCidade_Sel, AV78TFContatosUf, AV79TFContatosUf_Sel, AV82TFContatosTipo, AV83TFContatosTipo_Sel, AV98Pgmname, AV13OrderedBy, AV14OrderedDsc, Gx_date) ;
          }
          send_integrity_footer_hashes( ) ;
-         return (short)(0) ;
+         return 0 ;
       }
 
       /// <summary>
@@ -326,28 +326,28 @@ namespace GeneXus.Programs {
          {
             // When the count divides evenly, the last page is a full one. With 30 records and 10
             // per page, the offset is 30-10 = 20.
-            if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+            if ( ((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))) == 0 )
             {
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-subGrid_fnc_Recordsperpage( ));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-subGrid_fnc_Recordsperpage( );
             }
             else
             {
                // Otherwise the last page holds only the remainder. With 25 records and 10 per
                // page, 25 % 10 = 5 and the offset is 25-5 = 20.
-               GRID_nFirstRecordOnPage = (long)(GRID_nRecordCount-((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )));
             }
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV16FilterFullText, AV94contatosCodusu, AV39ManageFiltersExecutionStep, AV31ColumnsSelector, AV46TFContatosCod, AV47TFContatosCod_Sel, AV50TFContatosLoja, AV51TFContatosLoja_Sel, AV54TFContatosNome, AV55TFContatosNome_Sel, AV58TFContatosTelefone1, AV59TFContatosTelefone1_Sel, AV62TFContatosTelefone2, AV63TFContatosTelefone2_Sel, AV66TFContatosEmail, AV67TFContatosEmail_Sel, AV70TFContatosCEP, AV71TFContatosCEP_Sel, AV74TFContatosCidade, AV75TFContatosCidade_Sel, AV78TFContatosUf, AV79TFContatosUf_Sel, AV82TFContatosTipo, AV83TFContatosTipo_Sel, AV98Pgmname, AV13OrderedBy, AV14OrderedDsc, Gx_date) ;
          }
          send_integrity_footer_hashes( ) ;
-         return (short)(0) ;
+         return 0 ;
       }
 
       /// <summary>
@@ -381,19 +381,19 @@ namespace GeneXus.Programs {
          // or negative page numbers fall back to the first page.
          if ( nPageNo > 0 )
          {
-           GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+           GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
            GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV16FilterFullText, AV94contatosCodusu, AV39ManageFiltersExecutionStep, AV31ColumnsSelector, AV46TFContatosCod, AV47TFContatosCod_Sel, AV50TFContatosLoja, AV51TFContatosLoja_Sel, AV54TFContatosNome, AV55TFContatosNome_Sel, AV58TFContatosTelefone1, AV59TFContatosTelefone1_Sel, AV62TFContatosTelefone2, AV63TFContatosTelefone2_Sel, AV66TFContatosEmail, AV67TFContatosEmail_Sel, AV70TFContatosCEP, AV71TFContatosCEP_Sel, AV74TFContatosCidade, AV75TFContatosCidade_Sel, AV78TFContatosUf, AV79TFContatosUf_Sel, AV82TFContatosTipo, AV83TFContatosTipo_Sel, AV98Pgmname, AV13OrderedBy, AV14OrderedDsc, Gx_date) ;
          }
          send_integrity_footer_hashes( ) ;
-         return (int)(0) ;
+         return 0 ;
       }
 
       /// <summary>
@@ -410,7 +410,7 @@ namespace GeneXus.Programs {
          // The Display field is made read-only, and the new Enabled value is pushed to the client
          // through AssignProp.
          edtavDisplay_Enabled = 0;
-         AssignProp("", false, edtavDisplay_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(edtavDisplay_Enabled), 5, 0), !bGXsfl_43_Refreshing);
+         AssignProp("", false, edtavDisplay_Internalname, "Enabled", StringUtil.LTrimStr( edtavDisplay_Enabled, 5, 0), !bGXsfl_43_Refreshing);
       }
 
       public contatosww( )
@@ -546,7 +546,7 @@ namespace GeneXus.Programs {
          AV121GXV1 = 1;
          while ( AV121GXV1 <= AV11GridState.gxTpr_Filtervalues.Count )
          {
-            AV12GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV11GridState.gxTpr_Filtervalues.Item(AV121GXV1));
+            AV12GridStateFilterValue = AV11GridState.gxTpr_Filtervalues.Item(AV121GXV1);
             if ( StringUtil.StrCmp(AV12GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV16FilterFullText = AV12GridStateFilterValue.gxTpr_Value;
@@ -631,7 +631,7 @@ namespace GeneXus.Programs {
             {
                AV83TFContatosTipo_Sel = AV12GridStateFilterValue.gxTpr_Value;
             }
-            AV121GXV1 = (int)(AV121GXV1+1);
+            AV121GXV1 = AV121GXV1+1;
          }
          /* End For Each Line */
       }
@@ -694,16 +694,16 @@ namespace GeneXus.Programs {
          }
          /* Execute user subroutine: 'LOADSAVEDFILTERS' */
          S172 ();
-         edtContatosCod_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosLoja_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosNome_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosTelefone1_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosTelefone2_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosEmail_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosCEP_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosCidade_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosUf_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible ? 1 : 0);
-         edtContatosTipo_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV31ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible ? 1 : 0);
+         edtContatosCod_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible ? 1 : 0);
+         edtContatosLoja_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible ? 1 : 0);
+         edtContatosNome_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible ? 1 : 0);
+         edtContatosTelefone1_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible ? 1 : 0);
+         edtContatosTelefone2_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible ? 1 : 0);
+         edtContatosEmail_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible ? 1 : 0);
+         edtContatosCEP_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible ? 1 : 0);
+         edtContatosCidade_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(8).gxTpr_Isvisible ? 1 : 0);
+         edtContatosUf_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible ? 1 : 0);
+         edtContatosTipo_Visible = (AV31ColumnsSelector.gxTpr_Columns.Item(10).gxTpr_Isvisible ? 1 : 0);
          AV87GridCurrentPage = subGrid_fnc_Currentpage( );
          AV88GridPageCount = subGrid_fnc_Pagecount( );
          /* Execute user subroutine: 'SAVEGRIDSTATE' */
@@ -750,7 +750,7 @@ namespace GeneXus.Programs {
       protected int subGrid_fnc_Pagecount( )
       {
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
-         if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+         if ( ((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))) == 0 )
          {
             return (int)(NumberUtil.Int( (long)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))) ;
          }
@@ -829,7 +829,7 @@ namespace GeneXus.Programs {
             /* Execute user event: Grid.Load */
             E200M2 ();
             sendrow_432( ) ;
-            GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+            GRID_nCurrentRecord = GRID_nCurrentRecord+1;
             pr_default.readNext(0);
          }
          GRID_nEOF = (short)(((pr_default.getStatus(0) == 101) ? 1 : 0));
@@ -1016,7 +1016,7 @@ namespace GeneXus.Programs {
       protected void S142( )
       {
          /* 'SETDDOVALUES' Routine */
-         Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( (decimal)(AV13OrderedBy), 4, 0))+":"+(AV14OrderedDsc ? "DSC" : "ASC");
+         Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( AV13OrderedBy, 4, 0))+":"+(AV14OrderedDsc ? "DSC" : "ASC");
          Ddo_grid_Filteredtext_set = AV46TFContatosCod+"|"+AV50TFContatosLoja+"|"+AV54TFContatosNome+"|"+AV58TFContatosTelefone1+"|"+AV62TFContatosTelefone2+"|"+AV66TFContatosEmail+"|"+AV70TFContatosCEP+"|"+AV74TFContatosCidade+"|"+AV78TFContatosUf+"|"+AV82TFContatosTipo;
          Ddo_grid_Selectedvalue_set = AV47TFContatosCod_Sel+"|"+AV51TFContatosLoja_Sel+"|"+AV55TFContatosNome_Sel+"|"+AV59TFContatosTelefone1_Sel+"|"+AV63TFContatosTelefone2_Sel+"|"+AV67TFContatosEmail_Sel+"|"+AV71TFContatosCEP_Sel+"|"+AV75TFContatosCidade_Sel+"|"+AV79TFContatosUf_Sel+"|"+AV83TFContatosTipo_Sel;
          Ddo_gridcolumnsselector_Columnsselectorvalues = AV31ColumnsSelector.ToXml(false, true, "WWPColumnsSelector", "FenralixAppU8");
@@ -1206,7 +1206,7 @@ namespace GeneXus.Programs {
          GridColumn.AddObjectProperty("Visible", edtContatosTipo_Visible);
          GridContainer.AddColumnProperties(GridColumn);
          GridContainer.Render(context, "GRID") ;
-         GxWebStd.gx_label_ctrl( context, "vGRIDCURRENTPAGE", "Página "+StringUtil.LTrimStr( (decimal)(AV87GridCurrentPage), 10, 0)+" de "+StringUtil.LTrimStr( (decimal)(AV88GridPageCount), 10, 0)) ;
+         GxWebStd.gx_label_ctrl( context, "vGRIDCURRENTPAGE", "Página "+StringUtil.LTrimStr( AV87GridCurrentPage, 10, 0)+" de "+StringUtil.LTrimStr( AV88GridPageCount, 10, 0)) ;
          Gridpaginationbar_Rowsperpageselectedvalue = subGrid_Rows;
          ucGridpaginationbar.SetProperty("CurrentPage", AV87GridCurrentPage);
          ucGridpaginationbar.SetProperty("PageCount", AV88GridPageCount);

@@ -141,7 +141,7 @@ namespace GeneXus.Programs
 				S171 ();
 			}
 			// One blank line between the filters and the titles.
-			Gx_line = (int)(Gx_line+15);
+			Gx_line = Gx_line+15;
 		}
 
 		protected void S171( )
@@ -150,7 +150,7 @@ namespace GeneXus.Programs
 			H5H0( 15) ;
 			getPrinter().GxDrawText(AV28FilterLabel, 30, Gx_line, 130, Gx_line+15, 1);
 			getPrinter().GxDrawText(AV29FilterValue, 140, Gx_line, 800, Gx_line+15, 0);
-			Gx_line = (int)(Gx_line+15);
+			Gx_line = Gx_line+15;
 		}
 
 		/// <summary>
@@ -174,16 +174,16 @@ namespace GeneXus.Programs
 			AV89GXV1 = 1;
 			while ( AV89GXV1 <= AV24ColumnsSelector.gxTpr_Columns.Count )
 			{
-				AV86ColumnsSelector_Column = ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(AV89GXV1));
+				AV86ColumnsSelector_Column = AV24ColumnsSelector.gxTpr_Columns.Item(AV89GXV1);
 				if ( AV86ColumnsSelector_Column.gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(((StringUtil.StrCmp(AV86ColumnsSelector_Column.gxTpr_Displayname, "")==0) ? AV86ColumnsSelector_Column.gxTpr_Columnname : AV86ColumnsSelector_Column.gxTpr_Displayname), AV30Left, Gx_line, AV30Left+75, Gx_line+15, 1);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				AV89GXV1 = (int)(AV89GXV1+1);
+				AV89GXV1 = AV89GXV1+1;
 			}
 			/* End For Each Line */
-			Gx_line = (int)(Gx_line+15);
+			Gx_line = Gx_line+15;
 		}
 
 		protected void S151( )
@@ -312,57 +312,57 @@ namespace GeneXus.Programs
 				A4ContatosCod = P005I2_A4ContatosCod[0];
 				H5H0( 15) ;
 				AV30Left = 30;
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A4ContatosCod, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A63ContatosLoja, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A59ContatosNome, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A64ContatosTelefone1, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A82ContatosTelefone2, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A81ContatosEmail, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A69ContatosCEP, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(8).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A70ContatosCidade, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A71ContatosUf, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				if ( ((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV24ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible )
+				if ( AV24ColumnsSelector.gxTpr_Columns.Item(10).gxTpr_Isvisible )
 				{
 					getPrinter().GxDrawText(A75ContatosTipo, AV30Left, Gx_line, AV30Left+75, Gx_line+15, 0);
-					AV30Left = (int)(AV30Left+77);
+					AV30Left = AV30Left+77;
 				}
-				Gx_line = (int)(Gx_line+15);
+				Gx_line = Gx_line+15;
 				pr_default.readNext(0);
 			}
 			pr_default.close(0);
@@ -385,7 +385,7 @@ namespace GeneXus.Programs
 			AV112GXV2 = 1;
 			while ( AV112GXV2 <= AV22GridState.gxTpr_Filtervalues.Count )
 			{
-				AV23GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV22GridState.gxTpr_Filtervalues.Item(AV112GXV2));
+				AV23GridStateFilterValue = AV22GridState.gxTpr_Filtervalues.Item(AV112GXV2);
 				if ( StringUtil.StrCmp(AV23GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
 				{
 					AV19FilterFullText = AV23GridStateFilterValue.gxTpr_Value;
@@ -470,7 +470,7 @@ namespace GeneXus.Programs
 				{
 					AV69TFContatosTipo_Sel = AV23GridStateFilterValue.gxTpr_Value;
 				}
-				AV112GXV2 = (int)(AV112GXV2+1);
+				AV112GXV2 = AV112GXV2+1;
 			}
 			/* End For Each Line */
 		}
